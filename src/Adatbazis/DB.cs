@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Ber;
+
+namespace Adatbazis
+{
+    /// <summary>
+    /// The program's access to its data: the object context, the current company and saving.
+    /// </summary>
+    public static class DB
+    {
+        private static DbForintBerKontextus dbForintBer;
+
+        /// <summary>The data folder: BER_ADATOK, else ~/.ber.</summary>
+        public static string AdatMappa
+        {
+            get
+            {
+                string mappa = Environment.GetEnvironmentVariable("BER_ADATOK");
+                if (string.IsNullOrEmpty(mappa))
+                    mappa = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".ber");
+                return mappa;
+            }
+        }
+
+        public static string AdatFajl => Path.Combine(AdatMappa, "ber.xml");
+
+        /// <summary>The folder every file a job writes goes to.</summary>
+        public static string ExportMappa
+        {
+            get
+            {
+                string mappa = Path.Combine(AdatMappa, "export");
+                Directory.CreateDirectory(mappa);
+                return mappa;
+            }
+        }
+
+        public static DbForintBerKontextus DbForintBer
+        {
+            get
+            {
+                if (dbForintBer == null)
+                    Megnyit();
+                return dbForintBer;
+            }
+        }
+
+        /// <summary>Loads the data file of the data folder (again).</summary>
+        public static void Megnyit()
+        {
+            dbForintBer = new DbForintBerKontextus();
+            dbForintBer.Betolt(AdatFajl);
+        }
+
+        /// <summary>The current company (Globalis.AktualisVAzon).</summary>
+        public static VALLAL vallalat => DbForintBer.VALLAL.FirstOrDefault(v => v.VAzon == Globalis.AktualisVAzon);
+
+        public static void SaveDB()
+        {
+            DbForintBer.SaveChanges(AdatFajl);
+        }
+
+        /// <summary>
+        /// The three flags of the callers' save routine: what they chose is not known from the code,
+        /// and the store saves every change in each case.
+        /// </summary>
+        public static void SaveDB(bool kapcsolo1, bool kapcsolo2, bool kapcsolo3)
+        {
+            SaveDB();
+        }
+
+        /// <summary>Puts back the entity's last saved values.</summary>
+        public static void Ujratolt(object entitas)
+        {
+            DbForintBer.Refresh(entitas);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Ber;
+
+namespace Adatbazis
+{
+    /// <summary>The program's data sets, one per stored entity type.</summary>
+    public class DbForintBerKontextus : ObjektumKontextus
+    {
+        public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
+        public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
+        public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
+    }
+}

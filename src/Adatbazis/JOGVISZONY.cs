@@ -1,0 +1,19 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>An employment of a person.</summary>
+    public partial class JOGVISZONY : Entitas
+    {
+        [Key]
+        public int JOGAZON { get; set; }
+        public int SZEMELYAZ { get; set; }
+        public string FoglalkozasJellege { get; set; }
+        public DateTime? BELEPES { get; set; }
+        public DateTime? KILEPES { get; set; }
+
+        public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace ClassExtensions
+{
+    /// <summary>The program's extension methods.</summary>
+    public static partial class MyExtensions
+    {
+        public static bool NullOrEmpty(this string s)
+        {
+            return string.IsNullOrEmpty(s);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Linq;
+using System.Windows.Forms;
+using Ber;
+using Xunit;
+
+namespace Ber.Tests
+{
+    public class FoFormTests : TesztAdatMappa
+    {
+        [Fact]
+        public void FoablakListazzaAVallalatJogviszonyait()
+        {
+            JOGVISZONY j = Alapadatok();
+            var sz2 = new SZEMELY { VEZNEV = "Nagy", UTONEV = "Béla" };
+            j.SZEMELY.VALLAL.SZEMELY.Add(sz2);
+            Adatbazis.DB.SaveDB();
+            Adatbazis.DB.Megnyit();
+
+            using (var f = new FoForm())
+            {
+                var sorok = f.Sorok.Cast<ListViewItem>().ToList();
+                Assert.Equal(2, sorok.Count);
+                Assert.Equal("Kiss Anna", sorok[0].SubItems[0].Text);
+                Assert.Equal("8412345678", sorok[0].SubItems[1].Text);
+                Assert.Equal("2018.01.01", sorok[0].SubItems[3].Text);
+                Assert.Equal("Nagy Béla", sorok[1].SubItems[0].Text);
+            }
+        }
+    }
+}
