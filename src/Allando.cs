@@ -1,0 +1,4 @@
+namespace Ber.Allando
+{
+    // The program's code lists: each a static class of string constants, named as the files use them.
+}
