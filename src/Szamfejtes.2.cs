@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -368,18 +369,18 @@ namespace Ber
             // Items from previous months and this month are summed here, so the yearly limit is
             // checked against the cumulative total.
             decimal BerekKiviliEllatasokAlkalmazottonTuliEx= elozoEsEhaviEgyebJuttatasok.Where(ej => ej.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
-                && (ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.BerenKivuli_1 || ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.SZEPKartya2)).Sum(ej=>ej.KeziBerenKivuliOsszeg??ej.BerenKivuliOsszeg)??0;
+                && (ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.BerenKivuli_1 || ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.SZEPKartya2)).Sum(ej=>ej.KeziBerenKivuliOsszeg??ej.BerenKivuliOsszeg);
             decimal BeerenKiviliEgyebAlkTuliEx = elozoEsEhaviEgyebJuttatasok.Where(ej => ej.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
-                                           && (ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5)).Sum(ej => ej.KeziBerenKivuliOsszeg ?? ej.BerenKivuliOsszeg) ?? 0;
+                                           && (ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5)).Sum(ej => ej.KeziBerenKivuliOsszeg ?? ej.BerenKivuliOsszeg);
             // The 450000 yearly limit is scaled by the share of calendar days in the year covered
             // by the employment.
             decimal BerenKivuliEllatasokAlkalmazottonTuliLevon= Segedeszkoz.NaptariNapAranyEv(szDB.Belepes, szDB.Kilepes) * 450000; // 2017 tol
             // The excess is grossed up by 118 percent and taxed at 55 percent. For example, an
-            // excess of 10000 gives 10000 * 1.18 * 0.55 = 6490. This part is not clamped at zero.
-            decimal AdoKotelesEHOAlap = (BerekKiviliEllatasokAlkalmazottonTuliEx- BerenKivuliEllatasokAlkalmazottonTuliLevon) * 118 / 100 * 55 / 100;//Berenkiviliellatas
-            // The difference is clamped so it cannot go negative.
-            HatarRekreaciosEHOKulonbozetOsszeg = ((BeerenKiviliEgyebAlkTuliEx - BerenKivuliEllatasokAlkalmazottonTuliLevon) * 118 / 100 * 55 / 100).HaNegativLegyenNulla();
-            retval = (HatarRekreaciosEHOKulonbozetOsszeg??0 + AdoKotelesEHOAlap).Kerekit(0);
+            // excess of 10000 gives 10000 * 1.18 * 0.55 = 6490. Below the limit it is zero.
+            decimal AdoKotelesEHOAlap = ((BerekKiviliEllatasokAlkalmazottonTuliEx- BerenKivuliEllatasokAlkalmazottonTuliLevon) * 118 / 100 * 55 / 100).HaNegativLegyenNulla();//Berenkiviliellatas
+            // The paid-money excess over its prorated 100000 limit; clamped so it cannot go negative.
+            HatarRekreaciosEHOKulonbozetOsszeg = ((BeerenKiviliEgyebAlkTuliEx - Segedeszkoz.NaptariNapAranyEv(szDB.Belepes, szDB.Kilepes) * 100000) * 118 / 100 * 55 / 100).HaNegativLegyenNulla();
+            retval = ((HatarRekreaciosEHOKulonbozetOsszeg??0) + AdoKotelesEHOAlap).Kerekit(0);
             // A zero difference is reported as null so callers can treat it as absent.
             if(HatarRekreaciosEHOKulonbozetOsszeg==0)
             {
@@ -402,7 +403,7 @@ namespace Ber
                 return false;
             }
             osszeg=elozoEsEhaviEgyebJuttatasok.Where(ej => ej.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
-                       && (ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5)).Sum(ej => ej.KeziBerenKivuliOsszeg ?? ej.BerenKivuliOsszeg)??0 ;
+                       && (ej.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5)).Sum(ej => ej.KeziBerenKivuliOsszeg ?? ej.BerenKivuliOsszeg);
             // The 100000 limit is prorated by the share of calendar days in the year covered by
             // the employment. It is exceeded only when the total is strictly greater.
             keret = Segedeszkoz.NaptariNapAranyEv(szDB.Belepes, szDB.Kilepes) * 100000; // >2017-től

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using ClassExtensions;
 
 namespace Ber
@@ -54,7 +53,7 @@ namespace Ber
 
             // Pending changes are saved first so the database query below sees the current rows.
             Adatbazis.DB.SaveDB(true, true, false);
-            decimal HonapEddigiOsszegElozoSzamfejtesbenOsszesen = elozoSzamfejtesekSzemely.Sum(k => k.EKHOsJovedelem) ?? 0m;
+            decimal HonapEddigiOsszegElozoSzamfejtesbenOsszesen = elozoSzamfejtesekSzemely.Sum(k => k.EKHOsJovedelem);
             var SzemelyAktualisHonapbanSzamfejtettEKHOsEGYET = Adatbazis.DB.DbForintBer.SZAMFEJT.Where(s => s.AKTUALIS == true
                 && s.HOKOZI == false && s.JOGVISZONY.SZEMELYAZ == szDB.JOGVISZONY.SZEMELYAZ && s.IDOSZAK == honap);
             // Adds the EKHO income already booked in other current, non-mid-month payrolls of the
@@ -65,13 +64,13 @@ namespace Ber
             if (EKHOsJovedelem < 0)
                 EKHOsJovedelem = 0;
 
-            // HozottEKHO counts in the ceiling check, but only the income calculated this month is
-            // subtracted when trimming.
+            // HozottEKHO counts in the ceiling check and is subtracted too when trimming; the
+            // trimmed income is never negative.
             if (EKHOsJovedelem + HonapEddigiOsszegElozoSzamfejtesbenOsszesen + szDB.HozottEKHO > EKHOHatar)
             {
                 if (Jovedelemkent)
                 {
-                    EKHOsJovedelem = EKHOHatar - HonapEddigiOsszegElozoSzamfejtesbenOsszesen;
+                    EKHOsJovedelem = Math.Max(0, EKHOHatar - HonapEddigiOsszegElozoSzamfejtesbenOsszesen - szDB.HozottEKHO);
                 }
                 else
                 {
@@ -132,7 +131,7 @@ namespace Ber
             decimal EKHOFelsoHatara = 60000000;
 
             Adatbazis.DB.SaveDB(true, true, false);
-            decimal HonapEddigiOsszegElozoSzamfejtesbenOsszesen = elozoSzamfejtesekSzemely.Sum(k => k.EKHOsJovedelem) ?? 0m;
+            decimal HonapEddigiOsszegElozoSzamfejtesbenOsszesen = elozoSzamfejtesekSzemely.Sum(k => k.EKHOsJovedelem);
             var SzemelyAktualisHonapbanSzamfejtettEKHOsEGYET = Adatbazis.DB.DbForintBer.SZAMFEJT.Where(s => s.AKTUALIS == true
                 && s.HOKOZI == false && s.JOGVISZONY.SZEMELYAZ == szDB.JOGVISZONY.SZEMELYAZ && s.IDOSZAK == honap);
             // The item being edited is excluded so its saved value is not counted twice.
@@ -197,12 +196,12 @@ namespace Ber
             }
             else
             {
-                // The conditions are OR-ed, so any item of this payroll of non-cash, SZÉP card or
-                // paid-money type counts. Earlier items from earlier periods count too.
-                var semp = szDB.SZEJUT.Where(sze => sze.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
+                // Only earlier items of this payroll count: of non-cash, SZÉP card or paid-money
+                // type (the item itself is not yet used).
+                var semp = szDB.SZEJUT.Where(sze => sze.ID < szejut.ID && (sze.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
                         || sze.TermeszetbeniTipus == Allando.TermeszetbeniTipus.SZEPKartya2
                         || sze.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5
-                        || (sze.ID < szejut.ID && (sze.SZAMFEJT.IDOSZAK < honap)));
+                        || (sze.ID < szejut.ID && (sze.SZAMFEJT.IDOSZAK < honap))));
                 HaviOsszeg = semp.Sum(sze => (decimal?)((sze.KeziOsszeg ?? sze.OSSZEG) - (sze.KeziAdoAlap ?? sze.AdoAlap))) ?? 0;
             }
 
@@ -267,6 +266,7 @@ namespace Ber
 
                         szejut.KeziOsszeg = OSSZEG;
                         szejut.OSSZEG = OSSZEG;
+                        if (BerenKivuliOsszeg > OSSZEG) BerenKivuliOsszeg = OSSZEG;
 
                         JuttatottOszegHiba = string.Format("Túllépte az éves keretösszeget, maximum {0} Ft számfejthető!", OSSZEG.toStringHu());
                     }

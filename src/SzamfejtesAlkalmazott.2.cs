@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ClassExtensions;
-using log4net;
 
 namespace Ber
 {
@@ -118,7 +117,7 @@ namespace Ber
 
       // Ha a kiszámfejtendő hónapban belépett, akkor vissza kell keresni, hogy volt-e ezektől eltérő kedvezmény 
       // (feladat: 0000198944) 
-      if (szDB.Belepes.Month == honap && !szDB.ReszmunkaidosKedv && !szDB.RehabilitaciosKartyaKedv && !szDB.KozfoglalkoztatasiKedv)
+      if (szDB.Belepes >= szamfejtesKezdet && !szDB.ReszmunkaidosKedv && !szDB.RehabilitaciosKartyaKedv && !szDB.KozfoglalkoztatasiKedv)
       {
         // Looks for another current, non-mid-month payroll for the same person and period that
         // already took an allowance. If that one is not a part-time, rehabilitation card or public

@@ -1,13 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ber.Adatbazis;
-using System.Windows.Forms;
 using ClassExtensions;
-using System.Xml.Serialization;
-using System.Data;
-using System.Data.Entity;
-using Ber.Properties;
 
 namespace Ber
 {
@@ -50,7 +44,7 @@ namespace Ber
             // allowance.
             if (!jarulekEsKedvezmeny.HasValue) return jarulekEsKedvezmeny;
 
-            decimal nemKereso = szDB.SZNEMREND.Where(n => n.NEMRJELL != Allando.NemRendszJelleg.Vegkielegites6).Sum(n => n.OSSZEG);
+            decimal nemKereso = szDB.SZNEMREND.Where(n => n.NEMRJELL != Allando.NemRendszJelleg.Vegkielegites6).Sum(n => n.KeziOsszeg ?? n.OSSZEG);
             decimal egyebJutalek = szDB.SZEJUT.Where(n => n.OsszegSzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1).Sum(n => (n.KeziAdoAlap == null ? n.AdoAlap : (decimal)n.KeziAdoAlap));
             decimal bruttoAlap = OsszesBer() + nemKereso + egyebJutalek;
             // The allowance base is capped by the contribution base from the base class, so an
@@ -452,8 +446,8 @@ namespace Ber
             if (tuloraMax == 0) tuloraMax = 250;
 
             // Az év és a jogviszony közös szakasza: a későbbi kezdet és a korábbi vég.
-            DateTime kezdet = Segedeszkoz.Kesobbi(Allando.EvElsoNapja, szDB.Belepes);
-            DateTime veg = Segedeszkoz.Korabbi(Allando.EvUtolsoNapja, szDB.Kilepes ?? Segedeszkoz.TavoliJovo);
+            DateTime kezdet = Segedeszkoz.Kesobbi(Allando.Datumok.EvElsoNapja, szDB.Belepes);
+            DateTime veg = Segedeszkoz.Korabbi(Allando.Datumok.EvUtolsoNapja, szDB.Kilepes ?? Segedeszkoz.TavoliJovo);
 
             List<Segedeszkoz.OsszefuzottHistory> munkaidoHist = Segedeszkoz.OsszefuzMunkaido(szDB.JOGVISZONY, kezdet, veg, false);
 

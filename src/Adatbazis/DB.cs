@@ -72,6 +72,16 @@ namespace Adatbazis
             SaveDB();
         }
 
+        /// <summary>
+        /// The current (AKTUALIS) payrolls of the employment for the months honapTol..honapIg of the
+        /// payroll year; with hokozi true the mid-month (advance) ones, else the monthly ones.
+        /// </summary>
+        public static IQueryable<SZAMFEJT> AktualisSzamfejtesekJogviszony(int jogazon, int honapTol, int honapIg, bool hokozi)
+        {
+            return DbForintBer.SZAMFEJT.Where(s => s.JOGAZON == jogazon && s.AKTUALIS == true && s.HOKOZI == hokozi
+                && s.IDOSZAK >= honapTol && s.IDOSZAK <= honapIg && s.SzamfejtesKezdet.Year == Globalis.SzamfejtesiEvInt);
+        }
+
         /// <summary>Puts back the entity's last saved values.</summary>
         public static void Ujratolt(object entitas)
         {

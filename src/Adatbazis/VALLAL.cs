@@ -10,7 +10,11 @@ namespace Ber
         public string VAzon { get; set; }
         public string VNEV { get; set; }
         public string ADOSZAM { get; set; }
+        public decimal? MAXTORA { get; set; }
+        public int? AdofizetesModja { get; set; }
+        public string TBJ { get; set; }
 
         public EntitasGyujtemeny<SZEMELY> SZEMELY => Gyujtemeny<SZEMELY>();
+        public EntitasGyujtemeny<KTGHELY> KTGHELY => Gyujtemeny<KTGHELY>();
     }
 }

@@ -1,0 +1,17 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A deduction type (e.g. the wage advance deduction).</summary>
+    public partial class Levonas : Entitas
+    {
+        [Key]
+        public int LEVAZON { get; set; }
+        public string MEGNEV { get; set; }
+        public bool? ADOACSOKK { get; set; }
+        public bool? KIFKORLAT { get; set; }
+        public string BRUNET { get; set; }
+        public string ADLAPSOR { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A deduction line of a payroll.</summary>
+    public partial class SZLEVON : Entitas
+    {
+        [Key]
+        public int SZLEVAZON { get; set; }
+        public int SZAMFAZON { get; set; }
+        public int LEVAZON { get; set; }
+        public int Sorrend { get; set; }
+        public bool AdoalapotCsokkenti { get; set; }
+        public bool NemKevesebbOregNyugdij { get; set; }
+        public string BruttoNettoKifiz { get; set; }
+        public string AdatlapSor { get; set; }
+        public decimal LEVFT { get; set; }
+        public bool BerelolegLevonasa { get; set; }
+        public decimal? TENYLEV { get; set; }
+
+        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Linq;
+using Ber;
+using Xunit;
+
+namespace Ber.Tests
+{
+    public class SzamfejtesTests : TesztAdatMappa
+    {
+        private static readonly DateTime Marcius = new DateTime(2018, 3, 1);
+
+        /// <summary>An employee of company 101 with 300000 a month, 40 hours, since 2018.01.01.</summary>
+        private JOGVISZONY Alkalmazott()
+        {
+            Globalis.AktualisSzamfejtesiDatum = Marcius;
+            JOGVISZONY j = Alapadatok();
+            j.SZEMELY.SZULIDO = new DateTime(1980, 5, 5);
+            j.HAVIBER = 300000;
+            j.HETIMIDO = 40;
+            j.FEORSZAM = "2511";
+            return j;
+        }
+
+        [Fact]
+        public void SimaAlkalmazottBrutotolKifizetendoig()
+        {
+            JOGVISZONY j = Alkalmazott();
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+
+            Assert.Equal(300000m, sz.AlapBer);
+            Assert.Equal(22m, sz.LedolgozottNapokSzama);
+            Assert.Equal(176m, sz.LedolgozottOrakSzama);
+            Assert.Equal(30000m, sz.NyugdijjJarulekOsszeg);
+            Assert.Equal(12000m, sz.TermEgeszsegBiztJarulekOsszeg);
+            Assert.Equal(9000m, sz.PenzbeliEgeszsegBiztJarulekOsszeg);
+            Assert.Equal(4500m, sz.MunkaeroPiaciJarulekOsszeg);
+            Assert.Equal(45000m, sz.SZJAOsszeg);
+            // 300000 - 55500 contributions - 45000 tax
+            Assert.Equal(199500m, sz.KifizetedoOsszeg);
+            Assert.Equal(58500m, sz.SzocHoOsszeg);
+            Assert.Equal(4500m, sz.SzakkepzesiHozzajarulasOsszeg);
+            Assert.Null(sz.KIVAOsszeg);
+
+            // Saved: after a restart the same payroll is found, not a second one.
+            Adatbazis.DB.Megnyit();
+            JOGVISZONY j2 = Adatbazis.DB.DbForintBer.JOGVISZONY.Single();
+            Assert.Same(j2.SZAMFEJT.Single(), SzamfejtesAlkalmazott.AktualisSzamfejtes(j2, Marcius));
+            Assert.Equal(199500m, j2.SZAMFEJT.Single().KifizetedoOsszeg);
+        }
+
+        [Fact]
+        public void KeziAlapberFelulirjaASzamitottat()
+        {
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(Alkalmazott(), Marcius);
+            var szamfejtes = new SzamfejtesAlkalmazott(sz);
+            sz.KeziAlapBer = 200000;
+            szamfejtes.Szamol();
+            Assert.Equal(300000m, sz.AlapBer);
+            Assert.Equal(200000m, sz.OsszesBer);
+            Assert.Equal(133000m, sz.KifizetedoOsszeg);
+
+            // Manual hours prorate the computed base pay: 88 of 176 hours.
+            sz.KeziAlapBer = null;
+            sz.KeziLedolgozottOrakSzama = 88;
+            szamfejtes.Szamol();
+            Assert.Equal(150000m, sz.AlapBer);
+        }
+
+        [Theory]
+        [InlineData(2017, 19500)]   // second year of the window: full rate on 100000
+        [InlineData(2014, null)]    // fifth year: out of the window
+        public void TartosAllaskeresoSzochoKedvezmeny(int kezdoEv, int? kedvezmeny)
+        {
+            JOGVISZONY j = Alkalmazott();
+            j.TartosAllaskeresoKedv = true;
+            j.TartosAllaskeresoKedvDatumtol = new DateTime(kezdoEv, 6, 1);
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            Assert.Equal((decimal?)kedvezmeny, sz.TartosAllaskeresoKedvOsszeg);
+            Assert.Equal(58500m - (kedvezmeny ?? 0), sz.SzocHoOsszeg);
+        }
+
+        [Fact]
+        public void KIVAFizetoCegnelNincsSzochoEsSzakkepzesi()
+        {
+            JOGVISZONY j = Alkalmazott();
+            j.SZEMELY.VALLAL.AdofizetesModja = 5;
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            Assert.Equal(39000m, sz.KIVAOsszeg);
+            Assert.Equal(0m, sz.SzocHoOsszeg);
+            Assert.Equal(0m, sz.SzakkepzesiHozzajarulasOsszeg);
+            Assert.Equal(199500m, sz.KifizetedoOsszeg);
+        }
+
+        [Fact]
+        public void BerelolegetAHaviSzamfejtesLevonja()
+        {
+            JOGVISZONY j = Alkalmazott();
+            var levonas = new Levonas { MEGNEV = "Bérelőleg" };
+            Adatbazis.DB.DbForintBer.AddObject(levonas);
+            j.SZAMFEJT.Add(new SZAMFEJT { AKTUALIS = true, HOKOZI = true, IDOSZAK = 3, SzamfejtesKezdet = Marcius, SzamfejtesVeg = Marcius.AddDays(14), KifizetedoOsszeg = 50000 });
+            Adatbazis.DB.SaveDB();
+            j.SZAMFEJT.Single().BerelolegLevonasAzonosito = levonas.LEVAZON;
+            Adatbazis.DB.SaveDB();
+
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            SZLEVON l = sz.SZLEVON.Single();
+            Assert.True(l.BerelolegLevonasa);
+            Assert.Equal(50000m, l.TENYLEV);
+            Assert.Equal(149500m, sz.KifizetedoOsszeg);
+            // Taken over once, at creation.
+            SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            Assert.Single(sz.SZLEVON);
+        }
+
+        [Fact]
+        public void EKHOPlafonAlattEsFelett()
+        {
+            JOGVISZONY j = Alkalmazott();
+            j.EKHOValasztasa = true;
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            // Under the ceiling the whole pay is EKHO income: 15 % employee, 19.5 % employer, no contributions.
+            Assert.Equal(300000m, sz.EKHOsJovedelem);
+            Assert.Equal(28500m + 11700m + 4800m, sz.EKHOSZJAMaganszemelyOszeg + sz.EKHONyugdijjarulekMaganszemelyOsszeg + sz.EKHOTermEgbiztJarulekMaganszemelyOsszeg);
+            Assert.Equal(58500m, sz.EKHOMunkaadoOsszeg);
+            Assert.Equal(0m, sz.NyugdijjJarulekOsszeg);
+            Assert.Equal(255000m, sz.KifizetedoOsszeg);
+
+            // Over it only what is left of the ceiling (less the carried-in EKHO) is EKHO income, never less than 0.
+            var szamfejtes = new SzamfejtesAlkalmazott(sz);
+            sz.EKHOFelsoHatara = 250000;
+            sz.HozottEKHO = 100000;
+            szamfejtes.Szamol();
+            Assert.Equal(150000m, sz.EKHOsJovedelem);
+            Assert.Equal(15000m, sz.NyugdijjJarulekOsszeg);
+            sz.HozottEKHO = 400000;
+            szamfejtes.Szamol();
+            Assert.Equal(0m, sz.EKHOsJovedelem);
+            Assert.Equal(0m, sz.EKHOMunkaadoOsszeg);
+        }
+    }
+}
