@@ -1,4 +1,86 @@
+using System.Collections.Generic;
+
 namespace Ber.Allando
 {
     // The program's code lists: each a static class of string constants, named as the files use them.
+
+    /// <summary>A code list that gives the text of its codes; "" for a code not on the list.</summary>
+    public class KodLista
+    {
+        private readonly Dictionary<string, string> szovegek;
+
+        protected KodLista(Dictionary<string, string> szovegek)
+        {
+            this.szovegek = szovegek;
+        }
+
+        public string KeresSzoveg(string kod)
+        {
+            return kod != null && szovegek.TryGetValue(kod, out string szoveg) ? szoveg : "";
+        }
+    }
+
+    public static class FoglalkoztatasJellege
+    {
+        public const string Ostermelo_Vallakozo1 = "1";
+        public const string Egyeb5 = "5";
+    }
+
+    public static class SZJAFizetesModja
+    {
+        public const string IgenI = "I";
+    }
+
+    public static class EltartottMegosztasMod
+    {
+        public const string Osszeg2 = "2";
+        public const string GyerekekSzama3 = "3";
+        public const string OsszegSajatJogv4 = "4";
+    }
+
+    public static class TavolletiDijSzamMod
+    {
+        public const string TModszerT = "T";
+        public const string AModszerA = "A";
+    }
+
+    public static class NyugdijKod08
+    {
+        public const string NemReszesul0 = "0";
+    }
+
+    public class IskolaiVegzettseg : KodLista
+    {
+        public IskolaiVegzettseg() : base(new Dictionary<string, string>
+        {
+            { "1", "8 általánosnál kevesebb" }, { "2", "általános iskola" }, { "3", "szakmunkásképző, szakiskola" },
+            { "4", "érettségi" }, { "5", "felsőfokú szakképzés" }, { "6", "főiskola" }, { "7", "egyetem" }
+        }) { }
+    }
+
+    public class KoltsegelszamoloasiNyilatkozat : KodLista
+    {
+        public const string Kolteseghanyad10_1 = "1";
+
+        public KoltsegelszamoloasiNyilatkozat() : base(new Dictionary<string, string>
+        {
+            { Kolteseghanyad10_1, "10% költséghányad" }, { "2", "tételes költségelszámolás" }
+        }) { }
+    }
+
+    public class EgyebjutSzamitasiMod : KodLista
+    {
+        public const string Osszevon1 = "1";
+        public const string NemOsszevon2 = "2";
+        public const string NemPenzbeni3 = "3";
+        public const string FelszolgalasiDij4 = "4";
+        public const string Ekho5 = "5";
+        public const string Adomentes6 = "6";
+
+        public EgyebjutSzamitasiMod() : base(new Dictionary<string, string>
+        {
+            { Osszevon1, "összevonandó" }, { NemOsszevon2, "nem összevonandó" }, { NemPenzbeni3, "nem pénzbeni" },
+            { FelszolgalasiDij4, "felszolgálási díj" }, { Ekho5, "EKHO" }, { Adomentes6, "adómentes" }
+        }) { }
+    }
 }

@@ -67,6 +67,7 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
         }
 
         private class VallalatElem

@@ -1,11 +1,7 @@
 namespace Ber {
     using System;
     using System.Linq;
-    using System.Windows.Forms;
     using ClassExtensions;
-    using System.Data;
-    using System.Data.Entity;
-    using Adatbazis;
     using Allando;
 
     /// <summary>
@@ -323,8 +319,8 @@ namespace Ber {
                 if (jogviszony.TavolletiDijSzamitasiMod == Allando.TavolletiDijSzamMod.TModszerT) {
                     MezoHozzaad("TavolletiDij", "\nTávolléti díj: T");
                 } else if (jogviszony.TavolletiDijSzamitasiMod == Allando.TavolletiDijSzamMod.AModszerA) {
-                    // In method A the stored TAVDIJORA value is shown per day.
-                    MezoHozzaad("TavolletiDij", "\nTávolléti díj: A " + jogviszony.TAVDIJORA.toStringHu(0, 0, true) + "/nap");
+                    // In method A the stored per-day value is shown.
+                    MezoHozzaad("TavolletiDij", "\nTávolléti díj: A " + jogviszony.TAVDIJNAP.toStringHu(0, 0, true) + "/nap");
                 }
             } else {
                 MezoHozzaad("TavolletiDij", "");

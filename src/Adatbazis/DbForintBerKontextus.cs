@@ -9,5 +9,7 @@ namespace Adatbazis
         public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
+        public IQueryable<TAVOK> TAVOK => Halmaz<TAVOK>();
+        public IQueryable<ELTARTOTT> ELTARTOTT => Halmaz<ELTARTOTT>();
     }
 }

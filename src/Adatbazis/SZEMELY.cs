@@ -15,8 +15,32 @@ namespace Ber
         public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
+        public string ELOZOVEZNEV { get; set; }
+        public string ELOZOUTONEV { get; set; }
+        public DateTime? NEVVALTDATUM { get; set; }
+        public string ALLAMPOLG { get; set; }
+        public bool? LEVVAN { get; set; }
+        public string LEVIRSZAM { get; set; }
+        public string LEVHELYSEG { get; set; }
+        public string LEVKOZTNEV { get; set; }
+        public string LEVKOZTER { get; set; }
+        public string LEVHAZSZAM { get; set; }
+        public string ISKVEGZ { get; set; }
+        public string BANKSZ { get; set; } = "";
+        public string TELEFON { get; set; } = "";
+        public string EMAIL { get; set; } = "";
+        public string NYUGDKOD { get; set; } = "0";
+        public string NYUGTSZ { get; set; } = "";
+        public DateTime? NyugdijasIdoszakKezdet { get; set; }
+        public DateTime? NyugdijasIdoszakVeg { get; set; }
+        public bool? NyugdijasIdoszakSzuneteltetes { get; set; }
+        public DateTime? NyugdijasIdoszakSzunetKezdet { get; set; }
+        public DateTime? NyugdijasIdoszakSzunetVeg { get; set; }
+        public decimal? HozottEKHO { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
+        public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
+        public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
     }
 }

@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A kind of other benefit (code list).</summary>
+    public partial class EGYEBJUT : Entitas
+    {
+        [Key]
+        public int EGYEBAZ { get; set; }
+        public string EGYEBNEV { get; set; }
+        public string SzamitasiMod { get; set; }
+    }
+}
