@@ -1,17 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Adatbazis;
-using System.Xml.Linq;
-using Ber.Archivalas;
 using ClassExtensions;
-using Bertedko;
-using Naplo;
-using log4net;
-using ClassSAPExport;
 using System.Data;
-using TeljesitmenyertekelesValaszto;
 
 
 namespace Ber
@@ -117,8 +108,7 @@ namespace Ber
                     decimal KATA = KonvertalDecimal(dtRow["KATA"].ToString(), "TP adat").GetValueOrDefault();
                     if (honap < 1 || honap > 12)
                     {
-                        // The message names ALKTB even though the row comes from TAGTB17.
-                        Hibauzenet("Érvénytelen hónap a ALKTB táblában!");
+                        Hibauzenet("Érvénytelen hónap a TAGTB táblában!");
                         continue;
                     }
                     EGBiztJarulekElozoEv eg = jogviszony.EGBiztJarulekElozoEv.FirstOrDefault(eg2 => eg2.Ho == honap);

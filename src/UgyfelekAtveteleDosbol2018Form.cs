@@ -1,20 +1,8 @@
 using System;
-using System.Windows.Forms;
 using System.Linq;
 using System.Data;
-using Ionic.Zip;
-using Microsoft.Reporting.WinForms;
-using System.Data.SqlClient;
-using System.Data.Entity;
 using Adatbazis;
-using ClassOsszehasonlitas;
-using DokumentumokNs;
-using Microsoft.Win32.TaskScheduler;
-using Task = Microsoft.Win32.TaskScheduler.Task;
-using System.Dynamic;
 using ClassExtensions;
-using Adatbazis.Entities;
-using Localization;
 
 
 namespace Ber
@@ -147,8 +135,7 @@ namespace Ber
                     decimal kataegyenleg = KonvertalDecimal(item["KATA"].ToString(), "TP adat", 0) ?? 0;
                     if (honap < 1 || honap > 12)
                     {
-                        // The message names ALKTB even though this loop reads TAGTB.
-                        Hibauzenet("Érvénytelen hónap a ALKTB táblában!");
+                        Hibauzenet("Érvénytelen hónap a TAGTB táblában!");
                         continue;
                     }
                     #region EGBiztJarulekElozoEv feltöltése

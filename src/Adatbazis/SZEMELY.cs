@@ -15,8 +15,10 @@ namespace Ber
         public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
+        public string BANKSZ { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
+        public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
     }
 }

@@ -9,5 +9,10 @@ namespace ClassExtensions
         {
             return string.IsNullOrEmpty(s);
         }
+
+        public static decimal HaNegativLegyenNulla(this decimal d)
+        {
+            return d < 0 ? 0 : d;
+        }
     }
 }

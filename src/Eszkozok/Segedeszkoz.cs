@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace Ber
 {
@@ -19,6 +20,36 @@ namespace Ber
                 default:
                     return "";
             }
+        }
+
+        /// <summary>Reads a table of the DOS program's dBase files in the folder with the SQL given.</summary>
+        public static DataTable BeolvasDFBTable(string vallalatPath, string sqlText)
+        {
+            return DBase.DBaseMeghajto.Lekerdez(vallalatPath, sqlText);
+        }
+
+        public class NegyedEv
+        {
+            public int Ev;
+            public int Negyed;
+        }
+
+        /// <summary>The quarter of the date, moved by eltolas quarters (backwards when visszafele).</summary>
+        public static NegyedEv NegyedEvKiszamol(int eltolas, DateTime datum, bool visszafele)
+        {
+            int n = datum.Year * 4 + (datum.Month - 1) / 3 + (visszafele ? -eltolas : eltolas);
+            return new NegyedEv { Ev = n / 4, Negyed = n % 4 + 1 };
+        }
+
+        public static int NaptariNapokSzama(int ev, int honap)
+        {
+            return DateTime.DaysInMonth(ev, honap);
+        }
+
+        /// <summary>The first day of the month, in the payroll year when no year is given.</summary>
+        public static DateTime HonapEleje(int honap, int? ev = null)
+        {
+            return new DateTime(ev ?? Globalis.SzamfejtesiEvInt, honap, 1);
         }
     }
 }
