@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using ClassExtensions;
 using Adatbazis;
-using Ber.Eszkozok.Logger;
 using Microsoft.Reporting.WinForms;
 
 namespace Ber

@@ -77,5 +77,22 @@ namespace Adatbazis
         {
             DbForintBer.Refresh(entitas);
         }
+
+        /// <summary>
+        /// The current company's employments. What the two flags chose is not known from the code
+        /// (the one caller passes false, false); every employment of the company is given.
+        /// </summary>
+        public static IQueryable<JOGVISZONY> Jogviszonyok(bool kapcsolo1, bool kapcsolo2)
+        {
+            return DbForintBer.JOGVISZONY.Where(j => j.SZEMELY.VAzon == Globalis.AktualisVAzon);
+        }
+
+        /// <summary>
+        /// Refreshed the payroll base tables before totals were read. The store's sets are the saved
+        /// payroll runs themselves, so there is no base table to rebuild.
+        /// </summary>
+        public static void AlaptablakSzamfejtesekFrissitese(bool egyIdoszak)
+        {
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Adatbazis
         public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
+        public IQueryable<SZAMFEJT> SZAMFEJT => Halmaz<SZAMFEJT>();
+        public IQueryable<SZLEVON> SZLEVON => Halmaz<SZLEVON>();
+        public IQueryable<SZNEMREND> SZNEMREND => Halmaz<SZNEMREND>();
+        public IQueryable<Levonas> Levonas => Halmaz<Levonas>();
+        public IQueryable<NemRend> NemRend => Halmaz<NemRend>();
     }
 }

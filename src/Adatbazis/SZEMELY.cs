@@ -15,6 +15,16 @@ namespace Ber
         public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
+        public string LVEZNEV { get; set; }
+        public string LUTONEV { get; set; }
+        public string ANYJANEVE { get; set; }
+        public string SZULHELY { get; set; }
+        public string TAJ { get; set; }
+        public string IRSZAM { get; set; }
+        public string HELYSEG { get; set; }
+        public string KOZTNEV { get; set; }
+        public string KOZTER { get; set; }
+        public string HAZSZAM { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();

@@ -10,7 +10,13 @@ namespace Ber
         public string VAzon { get; set; }
         public string VNEV { get; set; }
         public string ADOSZAM { get; set; }
+        public string IRSZAM { get; set; }
+        public string HELYSEG { get; set; }
+        public string KOZTNEV { get; set; }
+        public string KOZTER { get; set; }
+        public string HAZSZAM { get; set; }
 
         public EntitasGyujtemeny<SZEMELY> SZEMELY => Gyujtemeny<SZEMELY>();
+        public EntitasGyujtemeny<KTGHELY> KTGHELY => Gyujtemeny<KTGHELY>();
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Ber
 {
@@ -6,6 +7,9 @@ namespace Ber
     public static partial class Segedeszkoz
     {
         public enum NevTipus { Mostani, Szuletesi, Anyja, Elozo }
+
+        /// <summary>A far-future date standing for an open end.</summary>
+        public static readonly DateTime TavoliJovo = new DateTime(9999, 12, 31);
 
         /// <summary>The person's name of the kind asked for; "" when it is empty.</summary>
         public static string TeljesNev(SZEMELY sz, NevTipus tipus = NevTipus.Mostani)
@@ -16,9 +20,85 @@ namespace Ber
             {
                 case NevTipus.Mostani:
                     return string.Join(" ", new[] { sz.TITULUS, sz.VEZNEV, sz.UTONEV }).Trim().Replace("  ", " ");
+                case NevTipus.Szuletesi:
+                    return string.Join(" ", new[] { sz.LVEZNEV, sz.LUTONEV }).Trim();
+                case NevTipus.Anyja:
+                    return sz.ANYJANEVE ?? "";
                 default:
                     return "";
             }
+        }
+
+        /// <summary>One-line address: "1011 Budapest, Fő utca 1".</summary>
+        public static string TeljesCim(VALLAL v)
+        {
+            return Cim(v.IRSZAM, v.HELYSEG, v.KOZTNEV, v.KOZTER, v.HAZSZAM);
+        }
+
+        public static string TeljesCim(SZEMELY sz)
+        {
+            return Cim(sz.IRSZAM, sz.HELYSEG, sz.KOZTNEV, sz.KOZTER, sz.HAZSZAM);
+        }
+
+        private static string Cim(string irszam, string helyseg, string koztnev, string kozter, string hazszam)
+        {
+            string utca = string.Join(" ", new[] { koztnev, kozter, hazszam }.Where(s => !string.IsNullOrWhiteSpace(s)));
+            string hely = string.Join(" ", new[] { irszam, helyseg }.Where(s => !string.IsNullOrWhiteSpace(s)));
+            return hely + (hely != "" && utca != "" ? ", " : "") + utca;
+        }
+
+        /// <summary>Groups the digits: the tax number of 11 digits as 12345678-1-23.</summary>
+        public static string AdoszamFormazasa(string adoszam)
+        {
+            return Csoportosit(adoszam, "-", 8, 1, 2);
+        }
+
+        /// <summary>The social security number of 9 digits as 123 456 789.</summary>
+        public static string TAJFormazas(string taj)
+        {
+            return Csoportosit(taj, " ", 3, 3, 3);
+        }
+
+        /// <summary>
+        /// A bank account of 16 or 24 digits as xxxxxxxx-xxxxxxxx[-xxxxxxxx]; "" when there is none.
+        /// What the flag chose is not known from the code; both give this form.
+        /// </summary>
+        public static string BankszamlaszamFormazas(string szamla, bool kapcsolo = true)
+        {
+            string szamjegyek = new string((szamla ?? "").Where(char.IsDigit).ToArray());
+            return szamjegyek.Length == 16 ? Csoportosit(szamjegyek, "-", 8, 8) : Csoportosit(szamjegyek, "-", 8, 8, 8);
+        }
+
+        /// <summary>The digits of the text in groups of the given lengths; other text as it is.</summary>
+        private static string Csoportosit(string szoveg, string elvalaszto, params int[] hosszak)
+        {
+            string szamjegyek = new string((szoveg ?? "").Where(char.IsDigit).ToArray());
+            if (szamjegyek.Length != hosszak.Sum())
+                return (szoveg ?? "").Trim();
+            int i = 0;
+            return string.Join(elvalaszto, hosszak.Select(h => szamjegyek.Substring((i += h) - h, h)));
+        }
+
+        /// <summary>The first day of the month of the payroll year (or of the year given).</summary>
+        public static DateTime HonapEleje(int honap, int? ev = null)
+        {
+            return new DateTime(ev ?? Globalis.SzamfejtesiEvInt, honap, 1);
+        }
+
+        /// <summary>The last day of the month of the payroll year (or of the year given).</summary>
+        public static DateTime HonapVege(int honap, int? ev = null)
+        {
+            return HonapEleje(honap, ev).AddMonths(1).AddDays(-1);
+        }
+
+        public static DateTime Kesobbi(DateTime a, DateTime b)
+        {
+            return a > b ? a : b;
+        }
+
+        public static DateTime Korabbi(DateTime a, DateTime b)
+        {
+            return a < b ? a : b;
         }
     }
 }

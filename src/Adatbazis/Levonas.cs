@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A kind of deduction (code list).</summary>
+    public partial class Levonas : Entitas
+    {
+        [Key]
+        public int LEVAZON { get; set; }
+        public string LEVNEV { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A deduction of a payroll run.</summary>
+    public partial class SZLEVON : Entitas
+    {
+        [Key]
+        public int SZLEVAZON { get; set; }
+        public int SZAMFAZON { get; set; }
+        public int LEVAZON { get; set; }
+        public decimal? TENYLEV { get; set; }
+        public decimal? OsszesenLevonando { get; set; }
+        public string KedvBankSzamlaszam { get; set; }
+        public string Kedvezmenyezett { get; set; }
+        public string KedvCim { get; set; }
+        public string UtalasKozlemeny { get; set; }
+        public string BirosagiHatarozat { get; set; }
+
+        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
+        public Levonas Levonas { get => Hivatkozas<Levonas>(); set => Hivatkozas(value); }
+    }
+}
