@@ -1,14 +1,8 @@
 using Ber.Bank.Atutalas;
-using Ber.CustomControls;
-using Ber.CustomControls.AtutalasiMegbizasControl;
 using ClassExtensions;
-using Segedlet.Logtar;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
 using System.Linq;
-using System.Text;
-using System.Windows.Forms;
 
 //http://www.citibank.hu/corporate/hu/product-service/payments/payments/encoding-data/
 

@@ -1,13 +1,6 @@
 using Ber.Bank.Atutalas;
-using Ber.CustomControls;
-using Ber.CustomControls.AtutalasiMegbizasControl;
 using ClassExtensions;
-using Segedlet.Logtar;
-using System;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
-using System.Text;
-using System.Windows.Forms;
 
 namespace Ber
 {
@@ -102,7 +95,7 @@ namespace Ber
             atutFejlec.Konstans2 = ":02:";
             // This is the total as 15 zero-padded digits plus a fixed ",00", giving 18 characters.
             // For example, 250000 becomes "000000000250000,00".
-            atutFejlec.Megbizasok_osszege = Segedeszkoz.Right("000000000000" + ((int)sumUtalando).ToString(), 15) + ",00";
+            atutFejlec.Megbizasok_osszege = Segedeszkoz.Right("000000000000000" + ((int)sumUtalando).ToString(), 15) + ",00";
             atutFejlec.Konstans3 = ":03:";
             // The item count is left-padded with zeros to 5 digits, so the count wraps visibly
             // above 99999 items.

@@ -1,20 +1,15 @@
 using Ber.Bank.Atutalas;
-using Ber.CustomControls;
-using Ber.CustomControls.AtutalasiMegbizasControl;
 using ClassExtensions;
-using Segedlet.Logtar;
-using System;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace Ber
 {
     class ElectraCSUtalas
     {
         /// <summary>
-        /// When set, the fixed "utalMMdd.CAT" file name is used instead of the descriptive one.
+        /// When set, the fixed "utalMMdd.CAT" file name is used instead of the descriptive one
+        /// (with bontas, followed by the message sequence, as the descriptive one).
         /// </summary>
         private bool MKBFileNev = false;
         public ElectraCSUtalas(List<AtutalandoElem> atutalandok, bool bankMKBFileNev)
@@ -172,7 +167,7 @@ namespace Ber
             string attutalasiFajlNev;    
             if (MKBFileNev)
             {
-                attutalasiFajlNev = "utal" + Globalis.AktualisSzamfejtesiDatum.ToString("MMdd") + ".CAT";
+                attutalasiFajlNev = "utal" + Globalis.AktualisSzamfejtesiDatum.ToString("MMdd") + (bontas ? " " + uzenetSorszam : "") + ".CAT";
             }
             else
             {

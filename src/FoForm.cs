@@ -67,6 +67,11 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            var utalas = new ToolStripMenuItem("Utalás");
+            utalas.DropDownItems.Add("Citibank", null, (s, e) => Citibank());
+            utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());
+            utalas.DropDownItems.Add("Electra/CS...", null, (s, e) => ElectraCS());
+            menu.Items.Add(utalas);
         }
 
         private class VallalatElem

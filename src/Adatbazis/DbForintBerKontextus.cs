@@ -9,5 +9,6 @@ namespace Adatbazis
         public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
+        public IQueryable<SZAMFEJT> SZAMFEJT => Halmaz<SZAMFEJT>();
     }
 }

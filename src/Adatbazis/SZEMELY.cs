@@ -15,6 +15,7 @@ namespace Ber
         public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
+        public string BANKSZ { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();

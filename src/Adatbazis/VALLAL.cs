@@ -10,6 +10,17 @@ namespace Ber
         public string VAzon { get; set; }
         public string VNEV { get; set; }
         public string ADOSZAM { get; set; }
+        public string IRSZAM { get; set; }
+        public string HELYSEG { get; set; }
+        public string UTCA { get; set; }
+        public string KOZTER { get; set; }
+        public string HAZSZAM { get; set; }
+        public string EPULET { get; set; }
+        public string LEPCSO { get; set; }
+        public string EMELET { get; set; }
+        public string AJTO { get; set; }
+        /// <summary>The company's bank account, the payer account of the transfer files.</summary>
+        public string BANKSZ { get; set; }
 
         public EntitasGyujtemeny<SZEMELY> SZEMELY => Gyujtemeny<SZEMELY>();
     }

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 
 namespace ClassExtensions
 {
@@ -8,6 +10,48 @@ namespace ClassExtensions
         public static bool NullOrEmpty(this string s)
         {
             return string.IsNullOrEmpty(s);
+        }
+
+        /// <summary>The first n characters (all of a shorter text; "" for null).</summary>
+        public static string Left(this string s, int n)
+        {
+            return s == null ? "" : s.Length <= n ? s : s.Substring(0, n);
+        }
+
+        /// <summary>The last n characters (all of a shorter text; "" for null).</summary>
+        public static string Right(this string s, int n)
+        {
+            return s == null ? "" : s.Length <= n ? s : s.Substring(s.Length - n);
+        }
+
+        /// <summary>Exactly n characters: cut, or padded with spaces on the right.</summary>
+        public static string FixHossz(this string s, int n)
+        {
+            return s.Left(n).PadRight(n);
+        }
+
+        /// <summary>The text without the characters a file name cannot hold.</summary>
+        public static string CleanFileName(this string s)
+        {
+            return string.Concat((s ?? "").Split(Path.GetInvalidFileNameChars()));
+        }
+
+        public static string GetDirectoryNameEx(this string path)
+        {
+            return Path.GetDirectoryName(path);
+        }
+
+        /// <summary>The account number for the e-bank files: with elvalasztoNelkul, its digits without '-' and spaces.</summary>
+        public static string BankszamlaszamFormazasEBank(this string szamla, bool elvalasztoNelkul)
+        {
+            return elvalasztoNelkul ? (szamla ?? "").Replace("-", "").Replace(" ", "") : szamla;
+        }
+
+        /// <summary>Rounded to tizedes decimals, decimal comma, thousands grouped with a space when ezres, right-aligned in hossz.</summary>
+        public static string toStringHu(this decimal d, int hossz = 0, int tizedes = 0, bool ezres = true)
+        {
+            var nf = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = " " };
+            return Math.Round(d, tizedes).ToString((ezres ? "N" : "F") + tizedes, nf).PadLeft(hossz);
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -19,6 +21,44 @@ namespace Ber
                 default:
                     return "";
             }
+        }
+
+        /// <summary>The value as a decimal; 0 when it is not a number.</summary>
+        public static decimal toDecimal(object ertek)
+        {
+            try
+            {
+                return Convert.ToDecimal(ertek);
+            }
+            catch
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>The company id as shown: 3 characters, zero-padded.</summary>
+        public static string VAzonMegjelenitFormara(string vazon)
+        {
+            return (vazon ?? "").PadLeft(3, '0');
+        }
+
+        public static string Right(string s, int n)
+        {
+            return s.Right(n);
+        }
+
+        /// <summary>The company's address in one line.</summary>
+        public static string TeljesCim(VALLAL v)
+        {
+            string utca = string.Join(" ", new[] { v.UTCA, v.KOZTER, v.HAZSZAM, v.EPULET, v.LEPCSO, v.EMELET, v.AJTO }.Where(r => !string.IsNullOrEmpty(r)));
+            return (v.IRSZAM + " " + v.HELYSEG).Trim() + (utca == "" ? "" : ", " + utca);
+        }
+
+        /// <summary>The tax number as 12345678-1-12.</summary>
+        public static string AdoszamFormazasa(string adoszam)
+        {
+            string s = (adoszam ?? "").Replace("-", "");
+            return s.Length == 11 ? s.Substring(0, 8) + "-" + s.Substring(8, 1) + "-" + s.Substring(9) : adoszam;
         }
     }
 }

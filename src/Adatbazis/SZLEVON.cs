@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A deduction line of a payroll.</summary>
+    public partial class SZLEVON : Entitas
+    {
+        [Key]
+        public int ID { get; set; }
+        public int SZAMFAZON { get; set; }
+        public decimal? TENYLEV { get; set; }
+        public string KedvBankSzamlaszam { get; set; }
+        public string Kedvezmenyezett { get; set; }
+        public string KedvCim { get; set; }
+        public string UtalasKozlemeny { get; set; }
+
+        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
+    }
+}
