@@ -9,6 +9,8 @@ namespace Ber
 
     public enum MsgBoxDialogResult { None, OK, Cancel, Yes, No }
 
+    public enum MsgBoxAnimateStyle { FadeIn }
+
     /// <summary>The program's message boxes.</summary>
     public static class MsgBox
     {
@@ -23,6 +25,13 @@ namespace Ber
         public static MsgBoxDialogResult Show(string szoveg, string cim, MsgButtons gombok, MsgBoxIcon ikon)
         {
             return Mutat(szoveg, cim, gombok, ikon, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>The box with its default button; the animation and the three extra texts are not shown.</summary>
+        public static MsgBoxDialogResult Show(string szoveg, string cim, MsgButtons gombok, MsgBoxIcon ikon, MessageBoxDefaultButton alapGomb,
+            MsgBoxAnimateStyle animacio, string szoveg1, string szoveg2, string szoveg3)
+        {
+            return Mutat(szoveg, cim, gombok, ikon, alapGomb);
         }
 
         public static MsgBoxDialogResult Hiba(string szoveg, string cim)

@@ -72,6 +72,13 @@ namespace Adatbazis
             SaveDB();
         }
 
+        /// <summary>The current company's employments of the payroll type.</summary>
+        public static IQueryable<JOGVISZONY> Jogviszonyok(Szamfejtes.Tipus tipus)
+        {
+            return DbForintBer.JOGVISZONY.Where(j => j.SZEMELY != null && j.SZEMELY.VAzon == Globalis.AktualisVAzon
+                && Szamfejtes.TipusJellegbol(j.FoglalkozasJellege) == tipus);
+        }
+
         /// <summary>Puts back the entity's last saved values.</summary>
         public static void Ujratolt(object entitas)
         {

@@ -9,5 +9,7 @@ namespace Adatbazis
         public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
+        public IQueryable<POTLEK> POTLEK => Halmaz<POTLEK>();
+        public IQueryable<EGYEBJUT> EGYEBJUT => Halmaz<EGYEBJUT>();
     }
 }

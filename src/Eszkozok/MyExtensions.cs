@@ -9,5 +9,11 @@ namespace ClassExtensions
         {
             return string.IsNullOrEmpty(s);
         }
+
+        /// <summary>The date as the forms show it ("éééé.hh.nn."); "" for none.</summary>
+        public static string toStringSpecHu(this DateTime? datum)
+        {
+            return datum == null ? "" : datum.Value.ToString("yyyy.MM.dd.", System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Ber
 {
@@ -19,6 +20,23 @@ namespace Ber
                 default:
                     return "";
             }
+        }
+
+        /// <summary>The number in the text (hu-HU or invariant, spaces ignored); 0 when there is none.</summary>
+        public static decimal toDecimal(object ertek)
+        {
+            string s = (Convert.ToString(ertek) ?? "").Replace(" ", "").Replace("\u00a0", "");
+            decimal d;
+            if (decimal.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out d)
+                || decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+                return d;
+            return 0;
+        }
+
+        /// <summary>Whether two periods overlap; a missing start or end is open.</summary>
+        public static bool VanAtfedesazIdoszakokKozott(DateTime? kezdet1, DateTime? veg1, DateTime? kezdet2, DateTime? veg2)
+        {
+            return (kezdet1 ?? DateTime.MinValue) <= (veg2 ?? DateTime.MaxValue) && (kezdet2 ?? DateTime.MinValue) <= (veg1 ?? DateTime.MaxValue);
         }
     }
 }

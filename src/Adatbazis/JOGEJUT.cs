@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>An other benefit of an employment.</summary>
+    public partial class JOGEJUT : Entitas
+    {
+        [Key]
+        public int JOGEJUTAZ { get; set; }
+        public int JOGAZON { get; set; }
+        public int EGYEBAZ { get; set; }
+
+        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+    }
+}

@@ -1,0 +1,15 @@
+using System.ComponentModel.DataAnnotations;
+using Adatbazis;
+
+namespace Ber
+{
+    /// <summary>A monthly payroll of an employment.</summary>
+    public partial class SZAMFEJT : Entitas
+    {
+        [Key]
+        public int SZAMFAZON { get; set; }
+        public int JOGAZON { get; set; }
+
+        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+    }
+}
