@@ -10,5 +10,7 @@ namespace Adatbazis
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
         public IQueryable<SZAMFEJT> SZAMFEJT => Halmaz<SZAMFEJT>();
+        public IQueryable<POTLEK> POTLEK => Halmaz<POTLEK>();
+        public IQueryable<EGYEBJUT> EGYEBJUT => Halmaz<EGYEBJUT>();
     }
 }

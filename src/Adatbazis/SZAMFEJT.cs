@@ -4,6 +4,7 @@ using Adatbazis;
 namespace Ber
 {
     /// <summary>A payroll of an employment for one month.</summary>
+    /// <summary>A monthly payroll of an employment.</summary>
     public partial class SZAMFEJT : Entitas
     {
         [Key]
@@ -16,5 +17,7 @@ namespace Ber
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
+
+        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
     }
 }

@@ -52,6 +52,10 @@ namespace ClassExtensions
         {
             var nf = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = " " };
             return Math.Round(d, tizedes).ToString((ezres ? "N" : "F") + tizedes, nf).PadLeft(hossz);
+        /// <summary>The date as the forms show it ("éééé.hh.nn."); "" for none.</summary>
+        public static string toStringSpecHu(this DateTime? datum)
+        {
+            return datum == null ? "" : datum.Value.ToString("yyyy.MM.dd.", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using ClassExtensions;
+using System.Globalization;
 
 namespace Ber
 {
@@ -59,6 +60,21 @@ namespace Ber
         {
             string s = (adoszam ?? "").Replace("-", "");
             return s.Length == 11 ? s.Substring(0, 8) + "-" + s.Substring(8, 1) + "-" + s.Substring(9) : adoszam;
+        /// <summary>The number in the text (hu-HU or invariant, spaces ignored); 0 when there is none.</summary>
+        public static decimal toDecimal(object ertek)
+        {
+            string s = (Convert.ToString(ertek) ?? "").Replace(" ", "").Replace("\u00a0", "");
+            decimal d;
+            if (decimal.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out d)
+                || decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+                return d;
+            return 0;
+        }
+
+        /// <summary>Whether two periods overlap; a missing start or end is open.</summary>
+        public static bool VanAtfedesazIdoszakokKozott(DateTime? kezdet1, DateTime? veg1, DateTime? kezdet2, DateTime? veg2)
+        {
+            return (kezdet1 ?? DateTime.MinValue) <= (veg2 ?? DateTime.MaxValue) && (kezdet2 ?? DateTime.MinValue) <= (veg1 ?? DateTime.MaxValue);
         }
     }
 }
