@@ -14,10 +14,6 @@ namespace Ber
         public string FoglalkozasJellege { get; set; }
         public DateTime? BELEPES { get; set; }
         public DateTime? KILEPES { get; set; }
-        public string BERFIZMOD { get; set; }
-        public string UtalasKozlemeny { get; set; }
-
-        public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
         public string FOGMOD { get; set; }
         public string MUNKATR { get; set; }
         public string MUNKAKOR { get; set; }

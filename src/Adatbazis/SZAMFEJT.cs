@@ -3,7 +3,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A payroll of an employment for one month.</summary>
     /// <summary>A monthly payroll of an employment.</summary>
     public partial class SZAMFEJT : Entitas
     {
@@ -17,7 +16,5 @@ namespace Ber
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
-
-        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
     }
 }

@@ -52,6 +52,8 @@ namespace ClassExtensions
         {
             var nf = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = " " };
             return Math.Round(d, tizedes).ToString((ezres ? "N" : "F") + tizedes, nf).PadLeft(hossz);
+        }
+
         /// <summary>The date as the forms show it ("éééé.hh.nn."); "" for none.</summary>
         public static string toStringSpecHu(this DateTime? datum)
         {

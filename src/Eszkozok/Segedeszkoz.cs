@@ -24,19 +24,6 @@ namespace Ber
             }
         }
 
-        /// <summary>The value as a decimal; 0 when it is not a number.</summary>
-        public static decimal toDecimal(object ertek)
-        {
-            try
-            {
-                return Convert.ToDecimal(ertek);
-            }
-            catch
-            {
-                return 0;
-            }
-        }
-
         /// <summary>The company id as shown: 3 characters, zero-padded.</summary>
         public static string VAzonMegjelenitFormara(string vazon)
         {
@@ -60,6 +47,8 @@ namespace Ber
         {
             string s = (adoszam ?? "").Replace("-", "");
             return s.Length == 11 ? s.Substring(0, 8) + "-" + s.Substring(8, 1) + "-" + s.Substring(9) : adoszam;
+        }
+
         /// <summary>The number in the text (hu-HU or invariant, spaces ignored); 0 when there is none.</summary>
         public static decimal toDecimal(object ertek)
         {
