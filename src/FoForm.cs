@@ -68,6 +68,11 @@ namespace Ber
         private void MenukLetrehozasa()
         {
             KimutatasokMenu();
+            var utalas = new ToolStripMenuItem("Utalás");
+            utalas.DropDownItems.Add("Citibank", null, (s, e) => Citibank());
+            utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());
+            utalas.DropDownItems.Add("Electra/CS...", null, (s, e) => ElectraCS());
+            menu.Items.Add(utalas);
         }
 
         private class VallalatElem

@@ -14,5 +14,7 @@ namespace Adatbazis
         public IQueryable<SZNEMREND> SZNEMREND => Halmaz<SZNEMREND>();
         public IQueryable<Levonas> Levonas => Halmaz<Levonas>();
         public IQueryable<NemRend> NemRend => Halmaz<NemRend>();
+        public IQueryable<POTLEK> POTLEK => Halmaz<POTLEK>();
+        public IQueryable<EGYEBJUT> EGYEBJUT => Halmaz<EGYEBJUT>();
     }
 }

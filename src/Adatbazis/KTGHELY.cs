@@ -8,6 +8,7 @@ namespace Ber
     {
         [Key]
         public int KTGAZON { get; set; }
+        public int KTGHELYAZ { get; set; }
         public string VAzon { get; set; }
         public string Kod { get; set; }
         public string KTGNEV { get; set; }

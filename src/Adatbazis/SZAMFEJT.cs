@@ -4,6 +4,7 @@ using Adatbazis;
 namespace Ber
 {
     /// <summary>A payroll run of an employment for one period.</summary>
+    /// <summary>A monthly payroll of an employment.</summary>
     public partial class SZAMFEJT : Entitas
     {
         [Key]
@@ -41,5 +42,9 @@ namespace Ber
         public KTGHELY KTGHELY { get => Hivatkozas<KTGHELY>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
         public EntitasGyujtemeny<SZNEMREND> SZNEMREND => Gyujtemeny<SZNEMREND>();
+        public decimal? KifizetedoOsszeg { get; set; }
+
+        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+        public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
     }
 }

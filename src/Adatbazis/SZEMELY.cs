@@ -25,6 +25,7 @@ namespace Ber
         public string KOZTNEV { get; set; }
         public string KOZTER { get; set; }
         public string HAZSZAM { get; set; }
+        public string BANKSZ { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();

@@ -12,6 +12,13 @@ namespace Ber
         public int LEVAZON { get; set; }
         public decimal? TENYLEV { get; set; }
         public decimal? OsszesenLevonando { get; set; }
+    /// <summary>A deduction line of a payroll.</summary>
+    public partial class SZLEVON : Entitas
+    {
+        [Key]
+        public int ID { get; set; }
+        public int SZAMFAZON { get; set; }
+        public decimal? TENYLEV { get; set; }
         public string KedvBankSzamlaszam { get; set; }
         public string Kedvezmenyezett { get; set; }
         public string KedvCim { get; set; }
@@ -20,5 +27,7 @@ namespace Ber
 
         public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
         public Levonas Levonas { get => Hivatkozas<Levonas>(); set => Hivatkozas(value); }
+
+        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
     }
 }
