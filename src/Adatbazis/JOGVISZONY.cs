@@ -14,7 +14,6 @@ namespace Ber
         public string FoglalkozasJellege { get; set; }
         public DateTime? BELEPES { get; set; }
         public DateTime? KILEPES { get; set; }
-        public int? KTGAZON { get; set; }
         public bool HozottJarulekAdatokIgazolasra { get; set; }
         public decimal? HozottElozoNyugdijJarulekAlap { get; set; }
         public decimal? HozottNyugdijJarulekKedv { get; set; }
@@ -25,9 +24,6 @@ namespace Ber
         public decimal? HozottPenzbEgbiztJarulekKedv { get; set; }
         public decimal? HozottPenzbEgbiztJarulekLevont { get; set; }
         public decimal? HozottMunkaPiaciJarLevont { get; set; }
-
-        public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
-        public KTGHELY KTGHELY1 { get => Hivatkozas<KTGHELY>(); set => Hivatkozas(value); }
         public string FOGMOD { get; set; }
         public string MUNKATR { get; set; }
         public string MUNKAKOR { get; set; }

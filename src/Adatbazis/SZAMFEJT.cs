@@ -3,7 +3,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A payroll run of an employment for one period.</summary>
     /// <summary>A monthly payroll of an employment.</summary>
     public partial class SZAMFEJT : Entitas
     {
@@ -16,7 +15,7 @@ namespace Ber
         public string NevTitulus { get; set; }
         public string NevVezeteknev { get; set; }
         public string NevUtonev { get; set; }
-        public int? KTGAZON { get; set; }
+        public int? KTGHELYAZ { get; set; }
         public decimal NyugdijJarulekAlap { get; set; }
         public decimal NugdijJarulekAlapFelszDij { get; set; }
         public decimal CsaladiKedvNyugdijjarOsszeg { get; set; }
@@ -37,14 +36,11 @@ namespace Ber
         public decimal? EUSzolgaltatasiJarulekKedvezmeny { get; set; }
         public decimal? EHOMunkavallalo14Alap { get; set; }
         public decimal EHOMunkavallaloOsszeg { get; set; }
+        public decimal? KifizetedoOsszeg { get; set; }
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
         public KTGHELY KTGHELY { get => Hivatkozas<KTGHELY>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
         public EntitasGyujtemeny<SZNEMREND> SZNEMREND => Gyujtemeny<SZNEMREND>();
-        public decimal? KifizetedoOsszeg { get; set; }
-
-        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
-        public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
     }
 }

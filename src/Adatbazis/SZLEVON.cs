@@ -3,22 +3,15 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A deduction of a payroll run.</summary>
-    public partial class SZLEVON : Entitas
-    {
-        [Key]
-        public int SZLEVAZON { get; set; }
-        public int SZAMFAZON { get; set; }
-        public int LEVAZON { get; set; }
-        public decimal? TENYLEV { get; set; }
-        public decimal? OsszesenLevonando { get; set; }
     /// <summary>A deduction line of a payroll.</summary>
     public partial class SZLEVON : Entitas
     {
         [Key]
         public int ID { get; set; }
         public int SZAMFAZON { get; set; }
+        public int LEVAZON { get; set; }
         public decimal? TENYLEV { get; set; }
+        public decimal? OsszesenLevonando { get; set; }
         public string KedvBankSzamlaszam { get; set; }
         public string Kedvezmenyezett { get; set; }
         public string KedvCim { get; set; }
@@ -27,7 +20,5 @@ namespace Ber
 
         public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
         public Levonas Levonas { get => Hivatkozas<Levonas>(); set => Hivatkozas(value); }
-
-        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
     }
 }

@@ -12,9 +12,6 @@ namespace Ber
         public string ADOSZAM { get; set; }
         public string IRSZAM { get; set; }
         public string HELYSEG { get; set; }
-        public string KOZTNEV { get; set; }
-        public string KOZTER { get; set; }
-        public string HAZSZAM { get; set; }
         public string UTCA { get; set; }
         public string KOZTER { get; set; }
         public string HAZSZAM { get; set; }

@@ -51,6 +51,8 @@ namespace ClassExtensions
         public static string toStringSpecHu(this DateTime d, bool kapcsolo = false)
         {
             return d.ToString("yyyy.MM.dd.", CultureInfo.InvariantCulture);
+        }
+
         /// <summary>The first n characters (all of a shorter text; "" for null).</summary>
         public static string Left(this string s, int n)
         {
@@ -84,19 +86,6 @@ namespace ClassExtensions
         public static string BankszamlaszamFormazasEBank(this string szamla, bool elvalasztoNelkul)
         {
             return elvalasztoNelkul ? (szamla ?? "").Replace("-", "").Replace(" ", "") : szamla;
-        }
-
-        /// <summary>Rounded to tizedes decimals, decimal comma, thousands grouped with a space when ezres, right-aligned in hossz.</summary>
-        public static string toStringHu(this decimal d, int hossz = 0, int tizedes = 0, bool ezres = true)
-        {
-            var nf = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = " " };
-            return Math.Round(d, tizedes).ToString((ezres ? "N" : "F") + tizedes, nf).PadLeft(hossz);
-        }
-
-        /// <summary>The date as the forms show it ("éééé.hh.nn."); "" for none.</summary>
-        public static string toStringSpecHu(this DateTime? datum)
-        {
-            return datum == null ? "" : datum.Value.ToString("yyyy.MM.dd.", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

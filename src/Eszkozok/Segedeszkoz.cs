@@ -31,12 +31,7 @@ namespace Ber
             }
         }
 
-        /// <summary>One-line address: "1011 Budapest, Fő utca 1".</summary>
-        public static string TeljesCim(VALLAL v)
-        {
-            return Cim(v.IRSZAM, v.HELYSEG, v.KOZTNEV, v.KOZTER, v.HAZSZAM);
-        }
-
+        /// <summary>The person's address in one line: "1011 Budapest, Fő utca 1".</summary>
         public static string TeljesCim(SZEMELY sz)
         {
             return Cim(sz.IRSZAM, sz.HELYSEG, sz.KOZTNEV, sz.KOZTER, sz.HAZSZAM);
@@ -47,12 +42,6 @@ namespace Ber
             string utca = string.Join(" ", new[] { koztnev, kozter, hazszam }.Where(s => !string.IsNullOrWhiteSpace(s)));
             string hely = string.Join(" ", new[] { irszam, helyseg }.Where(s => !string.IsNullOrWhiteSpace(s)));
             return hely + (hely != "" && utca != "" ? ", " : "") + utca;
-        }
-
-        /// <summary>Groups the digits: the tax number of 11 digits as 12345678-1-23.</summary>
-        public static string AdoszamFormazasa(string adoszam)
-        {
-            return Csoportosit(adoszam, "-", 8, 1, 2);
         }
 
         /// <summary>The social security number of 9 digits as 123 456 789.</summary>
@@ -101,6 +90,8 @@ namespace Ber
         public static DateTime Korabbi(DateTime a, DateTime b)
         {
             return a < b ? a : b;
+        }
+
         /// <summary>The company id as shown: 3 characters, zero-padded.</summary>
         public static string VAzonMegjelenitFormara(string vazon)
         {
