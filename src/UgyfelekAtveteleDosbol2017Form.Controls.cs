@@ -144,7 +144,7 @@ namespace Ber
                 string szemszam = sor["SZEMSZAM"].ToString();
                 SZEMELY szemely = new SZEMELY { VEZNEV = sor["VEZNEV"].ToString(), UTONEV = sor["UTONEV"].ToString(), ADOAZON = sor["ADOAZON"].ToString(), SZULIDO = KonvertalDatum(sor["SZULIDO"].ToString(), "SZULIDO") };
                 vallalat.SZEMELY.Add(szemely);
-                JOGVISZONY jogviszony = new JOGVISZONY { BELEPES = KonvertalDatum(sor["BELEPES"].ToString(), "BELEPES"), ALAPSZAB = (short?)KonvertalInt(sor["ALAPSZAB"].ToString(), "ALAPSZAB") };
+                JOGVISZONY jogviszony = new JOGVISZONY { BELEPES = KonvertalDatum(sor["BELEPES"].ToString(), "BELEPES"), ALAPSZAB = KonvertalInt(sor["ALAPSZAB"].ToString(), "ALAPSZAB") };
                 szemely.JOGVISZONY.Add(jogviszony);
                 jogviszonyok.Add(new KeyValuePair<DataRow, JOGVISZONY>(sor, jogviszony));
                 foreach (DataRow e in eltartottak.Select().Where(e => e["SZEMSZAM"].ToString() == szemszam))
@@ -169,7 +169,7 @@ namespace Ber
                 EltartotakAtveszt(j.Key, j.Value, j.Value.SZEMELY);
                 TP_AllaskerJarAdatokAtvetele(j.Value, szemszam);
                 KeresetiAdatokAtvetele(j.Value, szemszam);
-                j.Value.SZABELEV = IdoaranyosSzabadsagIdeiglenes(j.Value.ALAPSZAB, j.Value.BELEPES);
+                j.Value.SZABELEV = IdoaranyosSzabadsagIdeiglenes((short?)j.Value.ALAPSZAB, j.Value.BELEPES);
             }
             DB.SaveDB();
             Globalis.AktualisVAzon = vazon;
