@@ -68,6 +68,16 @@ namespace Ber
         private void MenukLetrehozasa()
         {
             menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
+            var adatok = new ToolStripMenuItem("Adatok");
+            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
+            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
+            menu.Items.Add(adatok);
+            KimutatasokMenu();
+            var utalas = new ToolStripMenuItem("Utalás");
+            utalas.DropDownItems.Add("Citibank", null, (s, e) => Citibank());
+            utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());
+            utalas.DropDownItems.Add("Electra/CS...", null, (s, e) => ElectraCS());
+            menu.Items.Add(utalas);
         }
 
         private class VallalatElem

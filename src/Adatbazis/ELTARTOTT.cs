@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using Adatbazis;
 
@@ -11,6 +12,10 @@ namespace Ber
         public int SZEMELYAZ { get; set; }
         public string VNEV { get; set; }
         public string KNEV { get; set; }
+        public string VEZNEV { get; set; }
+        public string UTONEV { get; set; }
+        public string ADOAZON { get; set; }
+        public DateTime? SZULIDO { get; set; }
 
         public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
     }

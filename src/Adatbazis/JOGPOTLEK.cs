@@ -1,9 +1,11 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using Adatbazis;
 
 namespace Ber
 {
     /// <summary>A wage supplement set for an employment.</summary>
+    /// <summary>A wage supplement of an employment.</summary>
     public partial class JOGPOTLEK : Entitas
     {
         [Key]
@@ -14,5 +16,9 @@ namespace Ber
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
         public POTLEK POTLEK { get => Hivatkozas<POTLEK>(); set => Hivatkozas(value); }
+        public DateTime? MODDATE { get; set; }
+        public string MODNEV { get; set; }
+
+        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
     }
 }

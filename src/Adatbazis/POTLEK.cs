@@ -4,6 +4,7 @@ using Adatbazis;
 namespace Ber
 {
     /// <summary>A kind of wage supplement (code list).</summary>
+    /// <summary>A kind of wage supplement (the pick list of JOGPOTLEK).</summary>
     public partial class POTLEK : Entitas
     {
         [Key]

@@ -41,6 +41,20 @@ namespace Ber
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
         public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
+        public string LVEZNEV { get; set; }
+        public string LUTONEV { get; set; }
+        public string ANYJANEVE { get; set; }
+        public string SZULHELY { get; set; }
+        public string TAJ { get; set; }
+        public string IRSZAM { get; set; }
+        public string HELYSEG { get; set; }
+        public string KOZTNEV { get; set; }
+        public string KOZTER { get; set; }
+        public string HAZSZAM { get; set; }
+        public string BANKSZ { get; set; }
+
+        public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
+        public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
         public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
     }
 }
