@@ -149,7 +149,7 @@ namespace Ber
                 jogviszonyok.Add(new KeyValuePair<DataRow, JOGVISZONY>(sor, jogviszony));
                 foreach (DataRow e in eltartottak.Select().Where(e => e["SZEMSZAM"].ToString() == szemszam))
                 {
-                    ELTARTOTT eltartott = new ELTARTOTT { VEZNEV = e["VEZNEV"].ToString(), UTONEV = e["UTONEV"].ToString(), ADOAZON = e["ADOAZON"].ToString(), SZULIDO = KonvertalDatum(e["SZULIDO"].ToString(), "SZULIDO") };
+                    ELTARTOTT eltartott = new ELTARTOTT { VNEV = e["VEZNEV"].ToString(), KNEV = e["UTONEV"].ToString(), ADOAZON = e["ADOAZON"].ToString(), SZULIDO = KonvertalDatum(e["SZULIDO"].ToString(), "SZULIDO") };
                     szemely.ELTARTOTT.Add(eltartott);
                     kodok.Add(eltartott, Enumerable.Range(1, 12).Select(i => e["ELTKOD" + i.ToString("D2")].ToString()).ToArray());
                 }

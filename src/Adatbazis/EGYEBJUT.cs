@@ -3,7 +3,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A kind of other benefit (code list).</summary>
     /// <summary>A kind of other benefit (the pick list of JOGEJUT).</summary>
     public partial class EGYEBJUT : Entitas
     {

@@ -12,8 +12,6 @@ namespace Ber
         public int SZEMELYAZ { get; set; }
         public string VNEV { get; set; }
         public string KNEV { get; set; }
-        public string VEZNEV { get; set; }
-        public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
 

@@ -3,7 +3,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>An other benefit set for an employment.</summary>
     /// <summary>An other benefit of an employment.</summary>
     public partial class JOGEJUT : Entitas
     {
@@ -15,7 +14,5 @@ namespace Ber
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
         public EGYEBJUT EGYEBJUT { get => Hivatkozas<EGYEBJUT>(); set => Hivatkozas(value); }
-
-        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
     }
 }

@@ -4,7 +4,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A wage supplement set for an employment.</summary>
     /// <summary>A wage supplement of an employment.</summary>
     public partial class JOGPOTLEK : Entitas
     {
@@ -14,11 +13,10 @@ namespace Ber
         public int POTAZON { get; set; }
         public decimal POTMERT { get; set; }
 
-        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
-        public POTLEK POTLEK { get => Hivatkozas<POTLEK>(); set => Hivatkozas(value); }
         public DateTime? MODDATE { get; set; }
         public string MODNEV { get; set; }
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+        public POTLEK POTLEK { get => Hivatkozas<POTLEK>(); set => Hivatkozas(value); }
     }
 }

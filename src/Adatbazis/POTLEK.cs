@@ -3,7 +3,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A kind of wage supplement (code list).</summary>
     /// <summary>A kind of wage supplement (the pick list of JOGPOTLEK).</summary>
     public partial class POTLEK : Entitas
     {

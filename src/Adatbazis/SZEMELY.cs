@@ -37,10 +37,6 @@ namespace Ber
         public DateTime? NyugdijasIdoszakSzunetKezdet { get; set; }
         public DateTime? NyugdijasIdoszakSzunetVeg { get; set; }
         public decimal? HozottEKHO { get; set; }
-
-        public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
-        public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
-        public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
         public string LVEZNEV { get; set; }
         public string LUTONEV { get; set; }
         public string ANYJANEVE { get; set; }
@@ -51,10 +47,10 @@ namespace Ber
         public string KOZTNEV { get; set; }
         public string KOZTER { get; set; }
         public string HAZSZAM { get; set; }
-        public string BANKSZ { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
         public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
+        public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Text.RegularExpressions;
 using System.Data;
 using System.Linq;
 using ClassExtensions;
@@ -36,26 +34,12 @@ namespace Ber
             }
         }
 
-        /// <summary>The person's mailing address on one line: "irsz helység, közterület jellege házszám".</summary>
+        /// <summary>The person's mailing address in one line, as TeljesCim.</summary>
         public static string TeljesLevCim(SZEMELY sz)
         {
-            return string.Join(", ", new[] { sz.LEVIRSZAM + " " + sz.LEVHELYSEG, sz.LEVKOZTNEV + " " + sz.LEVKOZTER + " " + sz.LEVHAZSZAM }
-                .Select(s => s.Trim()).Where(s => s != ""));
+            return Cim(sz.LEVIRSZAM, sz.LEVHELYSEG, sz.LEVKOZTNEV, sz.LEVKOZTER, sz.LEVHAZSZAM);
         }
 
-        /// <summary>A 16 or 24 digit account number in groups of eight: "12345678-12345678"; "" for none.</summary>
-        public static string BankszamlaszamFormazas(string szamla)
-        {
-            return Regex.Replace((szamla ?? "").Replace("-", ""), ".{8}(?!$)", "$0-");
-        }
-
-        /// <summary>An 11 digit tax number as "12345678-1-23"; other text unchanged, null as "".</summary>
-        public static string AdoszamFormazasa(string adoszam)
-        {
-            return adoszam != null && adoszam.Length == 11 ? adoszam.Substring(0, 8) + "-" + adoszam.Substring(8, 1) + "-" + adoszam.Substring(9) : adoszam ?? "";
-        }
-
-        /// <summary>The first day of the month of the year given, else of the payroll year.</summary>
         /// <summary>Reads a table of the DOS program's dBase files in the folder with the SQL given.</summary>
         public static DataTable BeolvasDFBTable(string vallalatPath, string sqlText)
         {
