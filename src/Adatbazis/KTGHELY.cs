@@ -11,6 +11,10 @@ namespace Ber
         public string VAzon { get; set; }
         public string Kod { get; set; }
         public string Nev { get; set; }
+        public int KTGHELYAZ { get; set; }
+        public string VAzon { get; set; }
+        public string Kod { get; set; }
+        public string KTGNEV { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
     }

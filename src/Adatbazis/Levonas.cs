@@ -4,6 +4,7 @@ using Adatbazis;
 namespace Ber
 {
     /// <summary>A deduction type (e.g. the wage advance deduction).</summary>
+    /// <summary>A kind of deduction (code list).</summary>
     public partial class Levonas : Entitas
     {
         [Key]
@@ -13,5 +14,6 @@ namespace Ber
         public bool? KIFKORLAT { get; set; }
         public string BRUNET { get; set; }
         public string ADLAPSOR { get; set; }
+        public string LEVNEV { get; set; }
     }
 }

@@ -5,6 +5,7 @@ using Adatbazis;
 namespace Ber
 {
     /// <summary>A payroll of one employment for one month, with copies of the employment settings the rules read.</summary>
+    /// <summary>A monthly payroll of an employment.</summary>
     public partial class SZAMFEJT : Entitas
     {
         [Key]
@@ -203,5 +204,35 @@ namespace Ber
         public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
         public EntitasGyujtemeny<SZNEMREND> SZNEMREND => Gyujtemeny<SZNEMREND>();
         public EntitasGyujtemeny<SZTBEL> SZTBEL => Gyujtemeny<SZTBEL>();
+        public string NevTitulus { get; set; }
+        public string NevVezeteknev { get; set; }
+        public string NevUtonev { get; set; }
+        public int? KTGHELYAZ { get; set; }
+        public decimal NyugdijJarulekAlap { get; set; }
+        public decimal NugdijJarulekAlapFelszDij { get; set; }
+        public decimal CsaladiKedvNyugdijjarOsszeg { get; set; }
+        public decimal NyugdijjJarulekOsszeg { get; set; }
+        public decimal NugdijJarulekOsszegFelszDij { get; set; }
+        public decimal TermEgeszsegBiztJarulekAlap { get; set; }
+        public decimal CsaladiKedvTermbenijarOsszeg { get; set; }
+        public decimal TermEgeszsegBiztJarulekOsszeg { get; set; }
+        public decimal CsaladiKedvPenzbenijarOsszeg { get; set; }
+        public decimal PenzbeliEgeszsegBiztJarulekOsszeg { get; set; }
+        public decimal MunkaeroPiaciJarulekOsszeg { get; set; }
+        public decimal EHOSZ1MunkaltatoOsszevonando { get; set; }
+        public decimal EHOSZ1SzakmunkasTanuloOsszeg { get; set; }
+        public decimal EHOSZ1HallgatoiSzerzOsszeg { get; set; }
+        public decimal EHO14MunkaltatoBerenKivuli { get; set; }
+        public decimal EHOSZ1MunkaltatoNemBerenKivuli { get; set; }
+        public decimal? EUSzolgaltatasiJarulekOsszeg { get; set; }
+        public decimal? EUSzolgaltatasiJarulekKedvezmeny { get; set; }
+        public decimal? EHOMunkavallalo14Alap { get; set; }
+        public decimal EHOMunkavallaloOsszeg { get; set; }
+        public decimal? KifizetedoOsszeg { get; set; }
+
+        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+        public KTGHELY KTGHELY { get => Hivatkozas<KTGHELY>(); set => Hivatkozas(value); }
+        public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
+        public EntitasGyujtemeny<SZNEMREND> SZNEMREND => Gyujtemeny<SZNEMREND>();
     }
 }

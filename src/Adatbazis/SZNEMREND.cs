@@ -15,5 +15,17 @@ namespace Ber
         public bool SzocHoKoteles { get; set; }
 
         public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
+    /// <summary>A non-regular income of a payroll run.</summary>
+    public partial class SZNEMREND : Entitas
+    {
+        [Key]
+        public int SZNEMRAZ { get; set; }
+        public int SZAMFAZON { get; set; }
+        public int NEMRAZ { get; set; }
+        public decimal OSSZEG { get; set; }
+        public decimal? KeziOsszeg { get; set; }
+
+        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
+        public NemRend NemRend { get => Hivatkozas<NemRend>(); set => Hivatkozas(value); }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 
 namespace ClassExtensions
 {
@@ -20,6 +21,9 @@ namespace ClassExtensions
         public static decimal? Kerekit(this decimal? d, int tizedes = 0)
         {
             return d?.Kerekit(tizedes);
+        public static bool NotNullOrEmpty(this string s)
+        {
+            return !string.IsNullOrEmpty(s);
         }
 
         public static decimal HaNegativLegyenNulla(this decimal d)
@@ -48,6 +52,73 @@ namespace ClassExtensions
         public static string toStringHu(this decimal d)
         {
             return d.ToString("#,0.##", CultureInfo.GetCultureInfo("hu-HU"));
+            return Math.Max(0m, d);
+        }
+
+        /// <summary>
+        /// Hungarian number: rounded to tizedes decimals, decimal comma, thousands in groups
+        /// separated by a space when ezres, right-aligned to hossz characters (e.g. 100000 →
+        /// "100 000", 12.5 with 2 decimals → "12,50").
+        /// </summary>
+        public static string toStringHu(this decimal d, int hossz = 0, int tizedes = 0, bool ezres = true)
+        {
+            var forma = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = ezres ? " " : "", NegativeSign = "-" };
+            return Math.Round(d, tizedes, MidpointRounding.AwayFromZero).ToString("N" + tizedes, forma).PadLeft(hossz);
+        }
+
+        /// <summary>As for decimal; null gives an empty text of hossz characters.</summary>
+        public static string toStringHu(this decimal? d, int hossz = 0, int tizedes = 0, bool ezres = true)
+        {
+            return d.HasValue ? d.Value.toStringHu(hossz, tizedes, ezres) : "".PadLeft(hossz);
+        }
+
+        /// <summary>
+        /// Hungarian date: "2018.06.15."; null gives "". What the flag chose is not known from the
+        /// code; both give this form.
+        /// </summary>
+        public static string toStringSpecHu(this DateTime? d, bool kapcsolo = false)
+        {
+            return d.HasValue ? d.Value.toStringSpecHu(kapcsolo) : "";
+        }
+
+        public static string toStringSpecHu(this DateTime d, bool kapcsolo = false)
+        {
+            return d.ToString("yyyy.MM.dd.", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The first n characters (all of a shorter text; "" for null).</summary>
+        public static string Left(this string s, int n)
+        {
+            return s == null ? "" : s.Length <= n ? s : s.Substring(0, n);
+        }
+
+        /// <summary>The last n characters (all of a shorter text; "" for null).</summary>
+        public static string Right(this string s, int n)
+        {
+            return s == null ? "" : s.Length <= n ? s : s.Substring(s.Length - n);
+        }
+
+        /// <summary>Exactly n characters: cut, or padded with spaces on the right.</summary>
+        public static string FixHossz(this string s, int n)
+        {
+            return s.Left(n).PadRight(n);
+        }
+
+        /// <summary>The text without the characters a file name cannot hold.</summary>
+        public static string CleanFileName(this string s)
+        {
+            return string.Concat((s ?? "").Split(Path.GetInvalidFileNameChars()));
+        }
+
+        public static string GetDirectoryNameEx(this string path)
+        {
+            return Path.GetDirectoryName(path);
+        }
+
+        /// <summary>The account number for the e-bank files: with elvalasztoNelkul, its digits without '-' and spaces.</summary>
+        public static string BankszamlaszamFormazasEBank(this string szamla, bool elvalasztoNelkul)
+        {
+            return elvalasztoNelkul ? (szamla ?? "").Replace("-", "").Replace(" ", "") : szamla;
         }
     }
 }
