@@ -10,23 +10,11 @@ namespace Ber
     {
         protected static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(Szamfejtes));
 
-        /// <summary>The kinds of payroll, each covering some employment kinds (FoglalkoztatasJellege).</summary>
-        public enum Tipus { Nincs, Vallalkozo, Alkalmazott, Egyeb, Egyszerusitett }
-
         public static List<string> VallakozoJellegek = new List<string> { Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 };
         public static List<string> AlkalmazottJellegek = new List<string> { Allando.FoglalkoztatasJellege.Alkalmazott2, Allando.FoglalkoztatasJellege.Bedolgozo7,
             Allando.FoglalkoztatasJellege.SzakmunkasTanulo3, Allando.FoglalkoztatasJellege.Kozfoglalkoztatott4 };
         public static List<string> EgyebJellegek = new List<string> { Allando.FoglalkoztatasJellege.Egyeb5 };
         public static List<string> EgyszerusitettJellegek = new List<string> { Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 };
-
-        /// <summary>The kind of payroll of an employment kind; Nincs when it is unknown.</summary>
-        public static Tipus TipusJellegbol(string foglalkozasJellege)
-        {
-            foreach (Tipus t in Enum.GetValues(typeof(Tipus)))
-                if (t != Tipus.Nincs && JellegekTipusbol(t).Contains(foglalkozasJellege))
-                    return t;
-            return Tipus.Nincs;
-        }
 
         /// <summary>The payroll calculated.</summary>
         public SZAMFEJT szDB;

@@ -72,14 +72,6 @@ namespace Adatbazis
             SaveDB();
         }
 
-        /// <summary>
-        /// The current (AKTUALIS) payrolls of the employment for the months honapTol..honapIg of the
-        /// payroll year; with hokozi true the mid-month (advance) ones, else the monthly ones.
-        /// </summary>
-        public static IQueryable<SZAMFEJT> AktualisSzamfejtesekJogviszony(int jogazon, int honapTol, int honapIg, bool hokozi)
-        {
-            return DbForintBer.SZAMFEJT.Where(s => s.JOGAZON == jogazon && s.AKTUALIS == true && s.HOKOZI == hokozi
-                && s.IDOSZAK >= honapTol && s.IDOSZAK <= honapIg && s.SzamfejtesKezdet.Year == Globalis.SzamfejtesiEvInt);
         /// <summary>The current company's employments of the payroll type.</summary>
         public static IQueryable<JOGVISZONY> Jogviszonyok(Szamfejtes.Tipus tipus)
         {
@@ -108,6 +100,16 @@ namespace Adatbazis
         /// </summary>
         public static void AlaptablakSzamfejtesekFrissitese(bool egyIdoszak)
         {
+        }
+
+        /// <summary>
+        /// The current (AKTUALIS) payrolls of the employment for the months honapTol..honapIg of the
+        /// payroll year; with hokozi true the mid-month (advance) ones, else the monthly ones.
+        /// </summary>
+        public static IQueryable<SZAMFEJT> AktualisSzamfejtesekJogviszony(int jogazon, int honapTol, int honapIg, bool hokozi)
+        {
+            return DbForintBer.SZAMFEJT.Where(s => s.JOGAZON == jogazon && s.AKTUALIS == true && s.HOKOZI == hokozi
+                && s.IDOSZAK >= honapTol && s.IDOSZAK <= honapIg && s.SzamfejtesKezdet.Year == Globalis.SzamfejtesiEvInt);
         }
     }
 }

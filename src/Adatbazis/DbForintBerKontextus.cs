@@ -9,8 +9,6 @@ namespace Adatbazis
         public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
-        public IQueryable<SZAMFEJT> SZAMFEJT => Halmaz<SZAMFEJT>();
-        public IQueryable<Levonas> Levonas => Halmaz<Levonas>();
         public IQueryable<TAVOK> TAVOK => Halmaz<TAVOK>();
         public IQueryable<ELTARTOTT> ELTARTOTT => Halmaz<ELTARTOTT>();
         public IQueryable<SZAMFEJT> SZAMFEJT => Halmaz<SZAMFEJT>();

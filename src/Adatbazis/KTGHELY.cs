@@ -7,10 +7,6 @@ namespace Ber
     public partial class KTGHELY : Entitas
     {
         [Key]
-        public int KTGAZON { get; set; }
-        public string VAzon { get; set; }
-        public string Kod { get; set; }
-        public string Nev { get; set; }
         public int KTGHELYAZ { get; set; }
         public string VAzon { get; set; }
         public string Kod { get; set; }

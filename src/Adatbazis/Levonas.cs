@@ -3,17 +3,15 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A deduction type (e.g. the wage advance deduction).</summary>
     /// <summary>A kind of deduction (code list).</summary>
     public partial class Levonas : Entitas
     {
         [Key]
         public int LEVAZON { get; set; }
-        public string MEGNEV { get; set; }
+        public string LEVNEV { get; set; }
         public bool? ADOACSOKK { get; set; }
         public bool? KIFKORLAT { get; set; }
         public string BRUNET { get; set; }
         public string ADLAPSOR { get; set; }
-        public string LEVNEV { get; set; }
     }
 }

@@ -4,7 +4,6 @@ using Adatbazis;
 
 namespace Ber
 {
-    /// <summary>A payroll of one employment for one month, with copies of the employment settings the rules read.</summary>
     /// <summary>A monthly payroll of an employment.</summary>
     public partial class SZAMFEJT : Entitas
     {
@@ -14,11 +13,34 @@ namespace Ber
         public int IDOSZAK { get; set; }
         public bool? AKTUALIS { get; set; }
         public bool HOKOZI { get; set; }
-        public int? BerelolegLevonasAzonosito { get; set; }
+        public string NevTitulus { get; set; }
+        public string NevVezeteknev { get; set; }
+        public string NevUtonev { get; set; }
+        public int? KTGHELYAZ { get; set; }
+        public decimal NyugdijJarulekAlap { get; set; }
+        public decimal NugdijJarulekAlapFelszDij { get; set; }
+        public decimal CsaladiKedvNyugdijjarOsszeg { get; set; }
+        public decimal NyugdijjJarulekOsszeg { get; set; }
+        public decimal NugdijJarulekOsszegFelszDij { get; set; }
+        public decimal TermEgeszsegBiztJarulekAlap { get; set; }
+        public decimal CsaladiKedvTermbenijarOsszeg { get; set; }
+        public decimal TermEgeszsegBiztJarulekOsszeg { get; set; }
+        public decimal CsaladiKedvPenzbenijarOsszeg { get; set; }
+        public decimal PenzbeliEgeszsegBiztJarulekOsszeg { get; set; }
+        public decimal MunkaeroPiaciJarulekOsszeg { get; set; }
+        public decimal EHOSZ1MunkaltatoOsszevonando { get; set; }
+        public decimal EHOSZ1SzakmunkasTanuloOsszeg { get; set; }
+        public decimal EHOSZ1HallgatoiSzerzOsszeg { get; set; }
+        public decimal EHO14MunkaltatoBerenKivuli { get; set; }
+        public decimal EHOSZ1MunkaltatoNemBerenKivuli { get; set; }
+        public decimal? EUSzolgaltatasiJarulekOsszeg { get; set; }
+        public decimal? EUSzolgaltatasiJarulekKedvezmeny { get; set; }
+        public decimal? EHOMunkavallalo14Alap { get; set; }
+        public decimal EHOMunkavallaloOsszeg { get; set; }
         public decimal? KifizetedoOsszeg { get; set; }
-        public decimal OnalloTevKoltseghanyad { get; set; }
-        public int? KTGAZON { get; set; }
 
+        public int? BerelolegLevonasAzonosito { get; set; }
+        public decimal OnalloTevKoltseghanyad { get; set; }
         public DateTime Belepes { get; set; }
         public DateTime? Kilepes { get; set; }
         public DateTime SzuletesiIdo { get; set; }
@@ -80,8 +102,6 @@ namespace Ber
         public decimal? ElozolegIgenybeNemVettHazasKedv { get; set; }
         public bool FelhalmozottCsaladiEsHazasKedvIgenybeveszi { get; set; }
         public int KedvezmenyezettEltartottakSzama { get; set; }
-
-        // Inputs of the form: automatic and manual values.
         public decimal LedolgozottOrakSzama { get; set; }
         public decimal? KeziLedolgozottOrakSzama { get; set; }
         public decimal LedolgozottNapokSzama { get; set; }
@@ -92,8 +112,6 @@ namespace Ber
         public int BetegszabadsagKorrekcioNap { get; set; }
         public decimal SzakmunkasTanuloAdomentesOsszegSZJA { get; set; }
         public bool SzakmunkasTanuloAdomentesOsszegSZJAKezi { get; set; }
-
-        // Results of Szamol.
         public decimal OsszesBer { get; set; }
         public decimal BetegSzabEllatasDija { get; set; }
         public decimal NemRendszeresJovedelemDija { get; set; }
@@ -110,34 +128,14 @@ namespace Ber
         public decimal EKHONyugdijjarulekMaganszemelyOsszeg { get; set; }
         public decimal EKHOTermEgbiztJarulekMaganszemelyOsszeg { get; set; }
         public decimal EKHOMunkaadoOsszeg { get; set; }
-        public decimal NyugdijJarulekAlap { get; set; }
-        public decimal NyugdijjJarulekOsszeg { get; set; }
-        public decimal TermEgeszsegBiztJarulekAlap { get; set; }
-        public decimal TermEgeszsegBiztJarulekOsszeg { get; set; }
         public decimal PenzbeliEgeszsegBiztJarulekAlap { get; set; }
-        public decimal PenzbeliEgeszsegBiztJarulekOsszeg { get; set; }
-        public decimal MunkaeroPiaciJarulekOsszeg { get; set; }
-        public decimal NugdijJarulekAlapFelszDij { get; set; }
-        public decimal NugdijJarulekOsszegFelszDij { get; set; }
         public decimal? TBJ56AJarulekAlap { get; set; }
         public decimal? TBJ56AJarulekOsszeg { get; set; }
-        public decimal CsaladiKedvNyugdijjarOsszeg { get; set; }
-        public decimal CsaladiKedvTermbenijarOsszeg { get; set; }
-        public decimal CsaladiKedvPenzbenijarOsszeg { get; set; }
-        public decimal EHOSZ1MunkaltatoOsszevonando { get; set; }
-        public decimal EHOSZ1SzakmunkasTanuloOsszeg { get; set; }
         public decimal EHOSZ1HallgatoiSzerzAlap { get; set; }
-        public decimal EHOSZ1HallgatoiSzerzOsszeg { get; set; }
         public decimal SZJAMunkaltatoBerenKivuli { get; set; }
-        public decimal EHO14MunkaltatoBerenKivuli { get; set; }
         public decimal SZJAMunkaltatoNemBerenKivuli { get; set; }
-        public decimal EHOSZ1MunkaltatoNemBerenKivuli { get; set; }
         public decimal BerenKivuliEHOKulonbozet { get; set; }
         public decimal? HatarRekreaciosEHOKulonbozetOsszeg { get; set; }
-        public decimal? EUSzolgaltatasiJarulekOsszeg { get; set; }
-        public decimal? EUSzolgaltatasiJarulekKedvezmeny { get; set; }
-        public decimal EHOMunkavallaloOsszeg { get; set; }
-        public decimal? EHOMunkavallalo14Alap { get; set; }
         public decimal EgyszerusitettKozteher { get; set; }
         public decimal SzocHoAdoAlap { get; set; }
         public decimal SzocHoBruttoAdoalap { get; set; }
@@ -154,8 +152,6 @@ namespace Ber
         public decimal CsaladiKedvezmeny { get; set; }
         public decimal SZJAOsszeg { get; set; }
         public string ModositottAdatok { get; set; }
-
-        // Allowances, written only when they apply.
         public decimal? KIVAKedvAlap { get; set; }
         public decimal? KIVAAlatt25PalyakezdoKedvOsszeg { get; set; }
         public decimal? KIVATartosAllaskereso3EvKedvOsszeg { get; set; }
@@ -197,39 +193,8 @@ namespace Ber
         public bool? SzakkepzettsegetNemIgenyloMunkakor { get; set; }
         public bool? Alatt25Felett55Kedv { get; set; }
         public decimal TeljesReszMunkValtasJarulekAranyElsoIdoszak { get; set; }
-
-        public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
-        public KTGHELY KTGHELY { get => Hivatkozas<KTGHELY>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<SZEJUT> SZEJUT => Gyujtemeny<SZEJUT>();
-        public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();
-        public EntitasGyujtemeny<SZNEMREND> SZNEMREND => Gyujtemeny<SZNEMREND>();
         public EntitasGyujtemeny<SZTBEL> SZTBEL => Gyujtemeny<SZTBEL>();
-        public string NevTitulus { get; set; }
-        public string NevVezeteknev { get; set; }
-        public string NevUtonev { get; set; }
-        public int? KTGHELYAZ { get; set; }
-        public decimal NyugdijJarulekAlap { get; set; }
-        public decimal NugdijJarulekAlapFelszDij { get; set; }
-        public decimal CsaladiKedvNyugdijjarOsszeg { get; set; }
-        public decimal NyugdijjJarulekOsszeg { get; set; }
-        public decimal NugdijJarulekOsszegFelszDij { get; set; }
-        public decimal TermEgeszsegBiztJarulekAlap { get; set; }
-        public decimal CsaladiKedvTermbenijarOsszeg { get; set; }
-        public decimal TermEgeszsegBiztJarulekOsszeg { get; set; }
-        public decimal CsaladiKedvPenzbenijarOsszeg { get; set; }
-        public decimal PenzbeliEgeszsegBiztJarulekOsszeg { get; set; }
-        public decimal MunkaeroPiaciJarulekOsszeg { get; set; }
-        public decimal EHOSZ1MunkaltatoOsszevonando { get; set; }
-        public decimal EHOSZ1SzakmunkasTanuloOsszeg { get; set; }
-        public decimal EHOSZ1HallgatoiSzerzOsszeg { get; set; }
-        public decimal EHO14MunkaltatoBerenKivuli { get; set; }
-        public decimal EHOSZ1MunkaltatoNemBerenKivuli { get; set; }
-        public decimal? EUSzolgaltatasiJarulekOsszeg { get; set; }
-        public decimal? EUSzolgaltatasiJarulekKedvezmeny { get; set; }
-        public decimal? EHOMunkavallalo14Alap { get; set; }
-        public decimal EHOMunkavallaloOsszeg { get; set; }
-        public decimal? KifizetedoOsszeg { get; set; }
-
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
         public KTGHELY KTGHELY { get => Hivatkozas<KTGHELY>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<SZLEVON> SZLEVON => Gyujtemeny<SZLEVON>();

@@ -7,19 +7,6 @@ namespace Ber
     public partial class SZLEVON : Entitas
     {
         [Key]
-        public int SZLEVAZON { get; set; }
-        public int SZAMFAZON { get; set; }
-        public int LEVAZON { get; set; }
-        public int Sorrend { get; set; }
-        public bool AdoalapotCsokkenti { get; set; }
-        public bool NemKevesebbOregNyugdij { get; set; }
-        public string BruttoNettoKifiz { get; set; }
-        public string AdatlapSor { get; set; }
-        public decimal LEVFT { get; set; }
-        public bool BerelolegLevonasa { get; set; }
-        public decimal? TENYLEV { get; set; }
-
-        public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
         public int ID { get; set; }
         public int SZAMFAZON { get; set; }
         public int LEVAZON { get; set; }
@@ -31,6 +18,13 @@ namespace Ber
         public string UtalasKozlemeny { get; set; }
         public string BirosagiHatarozat { get; set; }
 
+        public int Sorrend { get; set; }
+        public bool AdoalapotCsokkenti { get; set; }
+        public bool NemKevesebbOregNyugdij { get; set; }
+        public string BruttoNettoKifiz { get; set; }
+        public string AdatlapSor { get; set; }
+        public decimal LEVFT { get; set; }
+        public bool BerelolegLevonasa { get; set; }
         public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
         public Levonas Levonas { get => Hivatkozas<Levonas>(); set => Hivatkozas(value); }
     }

@@ -83,7 +83,7 @@ namespace Ber.Tests
         public void KIVAFizetoCegnelNincsSzochoEsSzakkepzesi()
         {
             JOGVISZONY j = Alkalmazott();
-            j.SZEMELY.VALLAL.AdofizetesModja = 5;
+            j.SZEMELY.VALLAL.AdofizetesModja = "5";
             SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
             Assert.Equal(39000m, sz.KIVAOsszeg);
             Assert.Equal(0m, sz.SzocHoOsszeg);
@@ -95,7 +95,7 @@ namespace Ber.Tests
         public void BerelolegetAHaviSzamfejtesLevonja()
         {
             JOGVISZONY j = Alkalmazott();
-            var levonas = new Levonas { MEGNEV = "Bérelőleg" };
+            var levonas = new Levonas { LEVNEV = "Bérelőleg" };
             Adatbazis.DB.DbForintBer.AddObject(levonas);
             j.SZAMFEJT.Add(new SZAMFEJT { AKTUALIS = true, HOKOZI = true, IDOSZAK = 3, SzamfejtesKezdet = Marcius, SzamfejtesVeg = Marcius.AddDays(14), KifizetedoOsszeg = 50000 });
             Adatbazis.DB.SaveDB();
