@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -12,9 +13,25 @@ namespace Ber
         private void KimutatasokMenu()
         {
             var m = new ToolStripMenuItem("Kimutatások");
+            m.DropDownItems.Add("Járulékigazolás...", null, (s, e) => JarulekIgazolasParbeszed());
             m.DropDownItems.Add("Levonások kimutatása...", null, (s, e) => KimutatasParbeszed(true));
             m.DropDownItems.Add("Nem rendszeres jövedelmek kimutatása...", null, (s, e) => KimutatasParbeszed(false));
             menu.Items.Add(m);
+        }
+
+        /// <summary>The certificate's options: the ticked employments, or all of a kind; per cost centre.</summary>
+        private void JarulekIgazolasParbeszed()
+        {
+            var d = new Parbeszed("Járulékigazolás");
+            CheckedListBox jogviszonyok = d.Lista("A kijelölt jogviszonyok:", Adatbazis.DB.Jogviszonyok(false, false).ToList()
+                .OrderBy(j => Segedeszkoz.TeljesNev(j.SZEMELY)).Select(j => new Elem(j.JOGAZON, Segedeszkoz.TeljesNev(j.SZEMELY) + " (" + j.FoglalkozasJellege + ")")), false);
+            CheckBox mind = d.Jelolo("Helyettük minden ilyen típusú jogviszony:");
+            var tipus = d.Hozzaad(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            tipus.Items.AddRange(Enum.GetValues(typeof(Szamfejtes.Tipus)).Cast<object>().ToArray());
+            tipus.SelectedItem = Szamfejtes.Tipus.Vallalkozo;
+            CheckBox koltseghelyenkent = d.Jelolo("Költséghelyenként");
+            if (d.ShowDialog(this) == DialogResult.OK)
+                RiportMegjelenitese("Járulékigazolás", new JarulekIgazolas(mind.Checked ? null : Kijeloltek<int>(jogviszonyok), (Szamfejtes.Tipus)tipus.SelectedItem, koltseghelyenkent.Checked));
         }
 
         /// <summary>The options of the deductions list (levonas) or of the non-regular incomes list.</summary>

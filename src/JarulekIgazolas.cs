@@ -93,7 +93,8 @@ namespace Ber
                 JogviszonyQuery = JogviszonyQuery.OrderBy(j => j.KTGHELY1 == null ? "" : j.KTGHELY1.Kod);
             }
             var lista = new List<object>();
-            foreach (var jogviszony in JogviszonyQuery.OrderBy(j => j.SZEMELY.VEZNEV))
+            // With cost centres the name only orders the employments within a cost centre.
+            foreach (var jogviszony in Koltseghelyenkent ? ((IOrderedQueryable<JOGVISZONY>)JogviszonyQuery).ThenBy(j => j.SZEMELY.VEZNEV) : JogviszonyQuery.OrderBy(j => j.SZEMELY.VEZNEV))
             {
                 // Keeps the form responsive, because each employment runs its own database query.
                 Application.DoEvents();

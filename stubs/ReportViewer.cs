@@ -42,7 +42,7 @@ namespace Microsoft.Reporting.WinForms
             lapok.TabPages.Clear();
             foreach (ReportDataSource forras in LocalReport.DataSources)
             {
-                var racs = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
+                var racs = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
                 foreach (object sor in (IEnumerable)forras.Value ?? new object[0])
                 {
                     PropertyInfo[] mezok = sor.GetType().GetProperties();
