@@ -67,6 +67,7 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            NyomtatvanyMenuLetrehozasa();
         }
 
         private class VallalatElem

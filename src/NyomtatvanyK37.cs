@@ -1,9 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using log4net;
-using System.Xml.XPath;
-using System.Xml.Xsl;
 using System.Reflection;
 
 namespace Ber

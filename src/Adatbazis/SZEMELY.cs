@@ -15,8 +15,12 @@ namespace Ber
         public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
+        public string LVEZNEV { get; set; }
+        public string LUTONEV { get; set; }
+        public string HELYSEG { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
+        public EntitasGyujtemeny<SzemelySZJAAdat> SzemelySZJAAdat => Gyujtemeny<SzemelySZJAAdat>();
     }
 }

@@ -20,5 +20,14 @@ namespace Ber
                     return "";
             }
         }
+
+        /// <summary>The payroll year's last two digits, the year part of the form ids (e.g. "19" for "19K37A").</summary>
+        public static string SzamfDatumEv => (Globalis.SzamfejtesiEvInt % 100).ToString("D2");
+
+        /// <summary>The owner's tax id when the company is a sole trader; "" otherwise.</summary>
+        public static string EgyeniCegAdoazonosito(VALLAL v)
+        {
+            return v.VTIPUS == Allando.VallalkozasTipusa.Egyeni2 ? v.ADOAZON ?? "" : "";
+        }
     }
 }

@@ -1,0 +1,105 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Ber;
+using Xunit;
+
+namespace Ber.Tests
+{
+    public class NyomtatvanyTests : TesztAdatMappa
+    {
+        static readonly XNamespace N = "http://www.apeh.hu/abev/nyomtatvanyok/2005/01";
+
+        /// <summary>Runs the Nyomtatványok menu entry (the first of its row selected); returns the forms of the file written, or null.</summary>
+        static XElement[] Menu(string bejegyzes)
+        {
+            using (var f = new FoForm())
+            {
+                Program.foForm = f;
+                f.Show();
+                if (f.Sorok.Count > 0)
+                    f.Sorok[0].Selected = true;
+                var m = (ToolStripMenuItem)f.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Nyomtatványok");
+                m.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.StartsWith(bejegyzes)).PerformClick();
+            }
+            string fajl = Directory.GetFiles(Adatbazis.DB.ExportMappa).SingleOrDefault();
+            return fajl == null ? null : XDocument.Load(fajl).Root.Elements(N + "nyomtatvany").ToArray();
+        }
+
+        /// <summary>A field of a form by its name (and page when not the first).</summary>
+        static string Mezo(XElement ny, string nev, int oldal = 1)
+        {
+            return ny.Descendants(N + "mezo").SingleOrDefault(m => (string)m.Attribute("eazon") == nev
+                && ((string)m.Attribute("oldal") ?? "1") == oldal.ToString())?.Value;
+        }
+
+        static string Fejlec(XElement ny, string resz, string elem)
+        {
+            return ny.Element(N + "nyomtatvanyinformacio").Element(N + resz).Element(N + elem).Value;
+        }
+
+        [Fact]
+        public void K37CsakAzAdattalBiroSzemelyeketSzamolja()
+        {
+            SZEMELY sz = Alapadatok().SZEMELY;
+            sz.VALLAL.SZEMELY.Add(new SZEMELY { VEZNEV = "Nagy", UTONEV = "Béla" });
+            sz.SzemelySZJAAdat.Add(new SzemelySZJAAdat { K37Osszeg = 150000, K37Helyesbit = true });
+            Adatbazis.DB.SaveDB();
+            MsgBox.Valasz = MsgBoxDialogResult.No;
+
+            XElement[] ny = Menu("K37");
+
+            Assert.Equal(2, ny.Length);
+            Assert.Equal(Segedeszkoz.SzamfDatumEv + "K37A", ny[0].Element(N + "nyomtatvanyinformacio").Element(N + "nyomtatvanyazonosito").Value);
+            Assert.Equal("1", Mezo(ny[0], "maganszemelyek_szama"));
+            Assert.Null(Mezo(ny[0], "adatszolg_jellege"));
+            Assert.Equal("Kiss Anna", Fejlec(ny[1], "munkavallalo", "nev"));
+            Assert.Equal("150000", Mezo(ny[1], "osszeg"));
+            Assert.Equal("H", Mezo(ny[1], "m_helyesbites"));
+        }
+
+        [Fact]
+        public void K110LevelezesiCimASzekhely()
+        {
+            SZEMELY sz = Alapadatok().SZEMELY;
+            sz.VALLAL.HELYSEG = "Szeged";
+            sz.VALLAL.LHELYSEG = "Pécs";
+            sz.SzemelySZJAAdat.Add(new SzemelySZJAAdat { K110Helyseg = "Győr" });
+            Adatbazis.DB.SaveDB();
+            MsgBox.Valasz = MsgBoxDialogResult.Yes;
+
+            XElement[] ny = Menu("K110");
+
+            Assert.Equal("H", Mezo(ny[0], "adatszolg_jellege"));
+            Assert.Equal("Szeged", Mezo(ny[0], "levelezesi_varos"));
+            Assert.Equal("Győr", Mezo(ny[1], "varos"));
+        }
+
+        [Fact]
+        public void BevtervkEgyeniCegAdoazonositojaAFejlecben()
+        {
+            SZEMELY sz = Alapadatok().SZEMELY;
+            sz.VALLAL.VTIPUS = Allando.VallalkozasTipusa.Egyeni2;
+            sz.VALLAL.ADOAZON = "8000000001";
+            Adatbazis.DB.SaveDB();
+
+            XElement[] ny = Menu("BEVTERVK");
+            Assert.Empty(MsgBox.Uzenetek);
+
+            Assert.Equal("8000000001", Fejlec(ny[0], "adozo", "adoazonosito"));
+            Assert.Equal("8412345678", Mezo(ny[0], "adoazonosito"));
+            Assert.Equal("Kiss Anna", Fejlec(ny[0], "adozo", "nev"));
+        }
+
+        [Fact]
+        public void UresSzemelylistaEgyHiba()
+        {
+            Alapadatok().SZEMELY.VALLAL.SZEMELY.Clear();
+            Adatbazis.DB.SaveDB();
+
+            Assert.Null(Menu("K37"));
+            Assert.Equal("Nincsenek dolgozók a kiválasztott halmazban!", MsgBox.Uzenetek.Last());
+        }
+    }
+}
