@@ -15,13 +15,6 @@ namespace Ber
         public string UTONEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
-        public string LVEZNEV { get; set; }
-        public string LUTONEV { get; set; }
-        public string HELYSEG { get; set; }
-
-        public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
-        public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
-        public EntitasGyujtemeny<SzemelySZJAAdat> SzemelySZJAAdat => Gyujtemeny<SzemelySZJAAdat>();
         public string ELOZOVEZNEV { get; set; }
         public string ELOZOUTONEV { get; set; }
         public DateTime? NEVVALTDATUM { get; set; }
@@ -59,5 +52,6 @@ namespace Ber
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
         public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
         public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
+        public EntitasGyujtemeny<SzemelySZJAAdat> SzemelySZJAAdat => Gyujtemeny<SzemelySZJAAdat>();
     }
 }

@@ -36,7 +36,6 @@ namespace Ber
         public string LAJTO { get; set; }
         /// <summary>The company's bank account, the payer account of the transfer files.</summary>
         public string BANKSZ { get; set; }
-        public string VTIPUS { get; set; }
         public string AdofizetesModja { get; set; }
 
         public EntitasGyujtemeny<SZEMELY> SZEMELY => Gyujtemeny<SZEMELY>();

@@ -41,6 +41,8 @@ namespace Ber
         public static string EgyeniCegAdoazonosito(VALLAL v)
         {
             return v.VTIPUS == Allando.VallalkozasTipusa.Egyeni2 ? v.ADOAZON ?? "" : "";
+        }
+
         /// <summary>The person's mailing address in one line, as TeljesCim.</summary>
         public static string TeljesLevCim(SZEMELY sz)
         {
