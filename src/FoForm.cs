@@ -67,6 +67,12 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            NyomtatvanyMenuLetrehozasa();
+            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
+            var adatok = new ToolStripMenuItem("Adatok");
+            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
+            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
+            menu.Items.Add(adatok);
             KimutatasokMenu();
             var utalas = new ToolStripMenuItem("Utalás");
             utalas.DropDownItems.Add("Citibank", null, (s, e) => Citibank());

@@ -9,6 +9,8 @@ namespace Adatbazis
         public IQueryable<VALLAL> VALLAL => Halmaz<VALLAL>();
         public IQueryable<SZEMELY> SZEMELY => Halmaz<SZEMELY>();
         public IQueryable<JOGVISZONY> JOGVISZONY => Halmaz<JOGVISZONY>();
+        public IQueryable<TAVOK> TAVOK => Halmaz<TAVOK>();
+        public IQueryable<ELTARTOTT> ELTARTOTT => Halmaz<ELTARTOTT>();
         public IQueryable<SZAMFEJT> SZAMFEJT => Halmaz<SZAMFEJT>();
         public IQueryable<SZLEVON> SZLEVON => Halmaz<SZLEVON>();
         public IQueryable<SZNEMREND> SZNEMREND => Halmaz<SZNEMREND>();

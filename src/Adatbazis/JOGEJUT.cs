@@ -10,7 +10,9 @@ namespace Ber
         public int JOGEJUTAZ { get; set; }
         public int JOGAZON { get; set; }
         public int EGYEBAZ { get; set; }
+        public decimal? OSSZEG { get; set; }
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+        public EGYEBJUT EGYEBJUT { get => Hivatkozas<EGYEBJUT>(); set => Hivatkozas(value); }
     }
 }

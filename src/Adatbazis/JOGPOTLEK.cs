@@ -12,9 +12,11 @@ namespace Ber
         public int JOGAZON { get; set; }
         public int POTAZON { get; set; }
         public decimal POTMERT { get; set; }
+
         public DateTime? MODDATE { get; set; }
         public string MODNEV { get; set; }
 
         public JOGVISZONY JOGVISZONY { get => Hivatkozas<JOGVISZONY>(); set => Hivatkozas(value); }
+        public POTLEK POTLEK { get => Hivatkozas<POTLEK>(); set => Hivatkozas(value); }
     }
 }

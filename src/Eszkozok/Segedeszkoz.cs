@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using ClassExtensions;
 using System.Globalization;
@@ -22,6 +23,8 @@ namespace Ber
             {
                 case NevTipus.Mostani:
                     return string.Join(" ", new[] { sz.TITULUS, sz.VEZNEV, sz.UTONEV }).Trim().Replace("  ", " ");
+                case NevTipus.Elozo:
+                    return string.Join(" ", new[] { sz.ELOZOVEZNEV, sz.ELOZOUTONEV }).Trim();
                 case NevTipus.Szuletesi:
                     return string.Join(" ", new[] { sz.LVEZNEV, sz.LUTONEV }).Trim();
                 case NevTipus.Anyja:
@@ -31,6 +34,46 @@ namespace Ber
             }
         }
 
+        /// <summary>The payroll year's last two digits, the year part of the form ids (e.g. "19" for "19K37A").</summary>
+        public static string SzamfDatumEv => (Globalis.SzamfejtesiEvInt % 100).ToString("D2");
+
+        /// <summary>The owner's tax id when the company is a sole trader; "" otherwise.</summary>
+        public static string EgyeniCegAdoazonosito(VALLAL v)
+        {
+            return v.VTIPUS == Allando.VallalkozasTipusa.Egyeni2 ? v.ADOAZON ?? "" : "";
+        }
+
+        /// <summary>The person's mailing address in one line, as TeljesCim.</summary>
+        public static string TeljesLevCim(SZEMELY sz)
+        {
+            return Cim(sz.LEVIRSZAM, sz.LEVHELYSEG, sz.LEVKOZTNEV, sz.LEVKOZTER, sz.LEVHAZSZAM);
+        }
+
+        /// <summary>Reads a table of the DOS program's dBase files in the folder with the SQL given.</summary>
+        public static DataTable BeolvasDFBTable(string vallalatPath, string sqlText)
+        {
+            return DBase.DBaseMeghajto.Lekerdez(vallalatPath, sqlText);
+        }
+
+        public class NegyedEv
+        {
+            public int Ev;
+            public int Negyed;
+        }
+
+        /// <summary>The quarter of the date, moved by eltolas quarters (backwards when visszafele).</summary>
+        public static NegyedEv NegyedEvKiszamol(int eltolas, DateTime datum, bool visszafele)
+        {
+            int n = datum.Year * 4 + (datum.Month - 1) / 3 + (visszafele ? -eltolas : eltolas);
+            return new NegyedEv { Ev = n / 4, Negyed = n % 4 + 1 };
+        }
+
+        public static int NaptariNapokSzama(int ev, int honap)
+        {
+            return DateTime.DaysInMonth(ev, honap);
+        }
+
+        /// <summary>The first day of the month, in the payroll year when no year is given.</summary>
         /// <summary>The person's address in one line: "1011 Budapest, Fő utca 1".</summary>
         public static string TeljesCim(SZEMELY sz)
         {
