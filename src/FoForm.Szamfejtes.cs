@@ -20,6 +20,7 @@ namespace Ber
                 MsgBox.Hiba("A jogviszony nem él a számfejtési hónapban!", "Számfejtés");
                 return;
             }
+            new SzamfejtesAlkalmazottForm(new SzamfejtesAlkalmazott(sz), false).Show(this);
             Statusz("Számfejtés: " + Segedeszkoz.TeljesNev(j.SZEMELY) + ", " + Globalis.AktualisSzamfejtesiDatum.ToString("yyyy.MM"));
         }
     }

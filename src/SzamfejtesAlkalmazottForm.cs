@@ -1,8 +1,5 @@
 using Ber.CustomControls;
-using Ionic.Zip;
-using Microsoft.Reporting.WinForms;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -204,11 +201,11 @@ namespace Ber
         private void AdomentesOsszegCalcBox_Validated(object sender, EventArgs e)
         {
             // The manual-mode flag is compared as well, so toggling between automatic and manual
-            // mode alone also triggers a recalculation.
-            if (szamfejtes.szDB.SzakmunkasTanuloAdomentesOsszegSZJA != AdomentesOsszegCalcBox.ValueDecimal_Auto ||
+            // mode alone also triggers a recalculation. In manual mode the typed amount is stored.
+            if (szamfejtes.szDB.SzakmunkasTanuloAdomentesOsszegSZJA != (AdomentesOsszegCalcBox.ValueDecimal_Kezi ?? AdomentesOsszegCalcBox.ValueDecimal_Auto) ||
                 szamfejtes.szDB.SzakmunkasTanuloAdomentesOsszegSZJAKezi != AdomentesOsszegCalcBox.KeziMod)
             {
-                szamfejtes.szDB.SzakmunkasTanuloAdomentesOsszegSZJA = AdomentesOsszegCalcBox.ValueDecimal_Auto;
+                szamfejtes.szDB.SzakmunkasTanuloAdomentesOsszegSZJA = AdomentesOsszegCalcBox.ValueDecimal_Kezi ?? AdomentesOsszegCalcBox.ValueDecimal_Auto;
                 szamfejtes.szDB.SzakmunkasTanuloAdomentesOsszegSZJAKezi = AdomentesOsszegCalcBox.KeziMod;
                 Szamol();
             }

@@ -139,3 +139,52 @@ namespace Ber.Tests
         }
     }
 }
+
+namespace Ber.Tests
+{
+    public class SzamfejtesAlkalmazottFormTests : TesztAdatMappa
+    {
+        private static T Mezo<T>(object o, string nev) => (T)o.GetType().GetField(nev, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+
+        private static void Esemeny(System.Windows.Forms.Control c, string nev) =>
+            c.GetType().GetMethod(nev, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+
+        private static void Beir(System.Windows.Forms.Control c, string szoveg)
+        {
+            c.Text = szoveg;
+            Esemeny(c, "OnValidated");
+        }
+
+        [Fact]
+        public void UrlapKeziBerKifizetendoKeresesEsMegse()
+        {
+            Globalis.AktualisSzamfejtesiDatum = new DateTime(2018, 3, 1);
+            JOGVISZONY j = Alapadatok();
+            j.HAVIBER = 300000;
+            j.HETIMIDO = 40;
+            j.FEORSZAM = "2511";
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Globalis.AktualisSzamfejtesiDatum);
+            using (var f = new SzamfejtesAlkalmazottForm(new SzamfejtesAlkalmazott(sz), false))
+            {
+                var kifizetendo = Mezo<Ber.CustomControls.CalcBox>(f, "kifizetendoTextBox");
+                Assert.Equal(199500m, kifizetendo.ValueDecimal);
+
+                // A manual base pay recalculates the payable.
+                var alapber = Mezo<Ber.CustomControls.CalcBox>(f, "LedolgozotIdoreCalcBox");
+                alapber.KeziMod = true;
+                Beir(alapber, "200000");
+                Assert.Equal(133000m, kifizetendo.ValueDecimal);
+
+                // A typed payable finds the base pay that gives it.
+                Beir(kifizetendo, "166250");
+                Assert.Equal(250000m, sz.KeziAlapBer);
+                Assert.Equal(166250m, sz.KifizetedoOsszeg);
+
+                // Mégse puts back the saved figures.
+                Esemeny(Mezo<System.Windows.Forms.Button>(f, "MegseButton"), "OnClick");
+                Assert.Null(sz.KeziAlapBer);
+                Assert.Equal(199500m, sz.KifizetedoOsszeg);
+            }
+        }
+    }
+}
