@@ -67,7 +67,6 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
-            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
             var adatok = new ToolStripMenuItem("Adatok");
             adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
             adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
@@ -78,6 +77,7 @@ namespace Ber
             utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());
             utalas.DropDownItems.Add("Electra/CS...", null, (s, e) => ElectraCS());
             menu.Items.Add(utalas);
+            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
         }
 
         private class VallalatElem
