@@ -110,4 +110,17 @@ namespace Ber.Allando
             { FelszolgalasiDij4, "felszolgálási díj" }, { Ekho5, "EKHO" }, { Adomentes6, "adómentes" }
         }) { }
     }
+
+    public static class TermeszetbeniTipus { public const string BerenKivuli_1 = "1", SZEPKartya2 = "2", EgyesMeghatarozott3 = "3", Egyeb4 = "4", JuttatottPenzosszeg5 = "5"; }
+    public static class FoglalkoztatasModja { public const string Nyugdijas3 = "3"; }
+    public static class KilepesOk { public const string Elhunyt11 = "11"; }
+    public static class MinJarulekAlapTagSzocho { public const string GarantaltMinimalberG = "G", MinimalberM = "M"; }
+    public static class NemRendszJelleg { public const string Vegkielegites6 = "6"; }
+    public static class SzakmunkasTanJarulekFiz { public const string NemBiztositott3 = "3"; }
+    /// <summary>The first and last day of the payroll year.</summary>
+    public static class Datumok
+    {
+        public static System.DateTime EvElsoNapja => new System.DateTime(Globalis.SzamfejtesiEvInt, 1, 1);
+        public static System.DateTime EvUtolsoNapja => new System.DateTime(Globalis.SzamfejtesiEvInt, 12, 31);
+    }
 }

@@ -52,5 +52,6 @@ namespace Ber
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
         public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
         public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
+        public EntitasGyujtemeny<SzemelySZJAAdat> SzemelySZJAAdat => Gyujtemeny<SzemelySZJAAdat>();
     }
 }
