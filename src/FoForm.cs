@@ -69,7 +69,6 @@ namespace Ber
         {
             menu.Items.Add("Számfejtés", null, (s, e) => SzamfejtesMegnyitasa());
             NyomtatvanyMenuLetrehozasa();
-            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
             var adatok = new ToolStripMenuItem("Adatok");
             adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
             adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
