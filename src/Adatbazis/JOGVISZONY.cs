@@ -183,5 +183,6 @@ namespace Ber
         public EntitasGyujtemeny<HuzamosTavollet> HuzamosTavollet => Gyujtemeny<HuzamosTavollet>();
         public EntitasGyujtemeny<JOGLEVON> JOGLEVON => Gyujtemeny<JOGLEVON>();
         public EntitasGyujtemeny<JOGTBELL> JOGTBELL => Gyujtemeny<JOGTBELL>();
+        public EntitasGyujtemeny<EMUNKAKOR> EMUNKAKOR => Gyujtemeny<EMUNKAKOR>();
     }
 }

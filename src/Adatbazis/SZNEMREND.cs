@@ -13,6 +13,8 @@ namespace Ber
         public decimal OSSZEG { get; set; }
         public decimal? KeziOsszeg { get; set; }
 
+        public string NEMRJELL { get; set; }
+        public bool SzocHoKoteles { get; set; }
         public SZAMFEJT SZAMFEJT { get => Hivatkozas<SZAMFEJT>(); set => Hivatkozas(value); }
         public NemRend NemRend { get => Hivatkozas<NemRend>(); set => Hivatkozas(value); }
     }

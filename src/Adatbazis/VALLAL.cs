@@ -40,5 +40,7 @@ namespace Ber
 
         public EntitasGyujtemeny<SZEMELY> SZEMELY => Gyujtemeny<SZEMELY>();
         public EntitasGyujtemeny<KTGHELY> KTGHELY => Gyujtemeny<KTGHELY>();
+        public decimal? MAXTORA { get; set; }
+        public string TBJ { get; set; }
     }
 }
