@@ -25,6 +25,7 @@ namespace Ber
             sz = new SZAMFEJT
             {
                 AKTUALIS = true, HOKOZI = false, IDOSZAK = honapEleje.Month,
+                NevTitulus = j.SZEMELY.TITULUS, NevVezeteknev = j.SZEMELY.VEZNEV, NevUtonev = j.SZEMELY.UTONEV,
                 SzamfejtesKezdet = Segedeszkoz.Kesobbi(honapEleje, j.BELEPES ?? honapEleje), SzamfejtesVeg = Segedeszkoz.Korabbi(honapVege, j.KILEPES ?? honapVege),
                 Belepes = j.BELEPES ?? honapEleje, Kilepes = j.KILEPES, SzuletesiIdo = j.SZEMELY.SZULIDO ?? DateTime.MinValue,
                 FOGJEL = j.FoglalkozasJellege, FOGMOD = j.FOGMOD, HaviBer = j.HAVIBER ?? 0, HetiMunkaido = j.HETIMIDO,

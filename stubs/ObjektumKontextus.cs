@@ -46,6 +46,8 @@ namespace Adatbazis
                 uj.GyujtemenyFelem(GetType())?.HozzaadVisszajelzesNelkul(this);
                 Metaadat.Of(GetType()).IdegenKulcsBeallit(this, nev);
             }
+            else
+                Metaadat.Of(GetType()).IdegenKulcsTorol(this, nev);
         }
 
         internal void HivatkozasBeallitVisszajelzesNelkul(string nev, Entitas uj)
@@ -53,6 +55,8 @@ namespace Adatbazis
             hivatkozasok[nev] = uj;
             if (uj != null)
                 Metaadat.Of(GetType()).IdegenKulcsBeallit(this, nev);
+            else
+                Metaadat.Of(GetType()).IdegenKulcsTorol(this, nev);
         }
 
         protected EntitasGyujtemeny<T> Gyujtemeny<T>([CallerMemberName] string nev = null) where T : Entitas
@@ -183,6 +187,14 @@ namespace Adatbazis
             return Skalarok.FirstOrDefault(p => p.Name == nev);
         }
 
+        /// <summary>An emptied reference empties its foreign key when the key can be empty.</summary>
+        public void IdegenKulcsTorol(Entitas e, string hivatkozasNev)
+        {
+            PropertyInfo fk = IdegenKulcs(Hivatkozasok.First(p => p.Name == hivatkozasNev));
+            if (fk != null && !(fk.PropertyType.IsValueType && Nullable.GetUnderlyingType(fk.PropertyType) == null))
+                fk.SetValue(e, null);
+        }
+
         public void IdegenKulcsBeallit(Entitas e, string hivatkozasNev)
         {
             PropertyInfo h = Hivatkozasok.FirstOrDefault(p => p.Name == hivatkozasNev);
@@ -300,6 +312,10 @@ namespace Adatbazis
                 foreach (PropertyInfo h in m.Hivatkozasok)
                     m.IdegenKulcsBeallit(e, h.Name);
             }
+            // A reference not set but with its foreign key given (e.g. a code copied) is found from
+            // the key, as the object context's fix-up did.
+            foreach (Entitas e in taroltak.ToList())
+                HivatkozasokKulcsbol(e);
             var gyoker = new XElement("Adatbazis");
             foreach (Entitas e in taroltak.OrderBy(t => t.GetType().Name))
             {

@@ -105,7 +105,7 @@ namespace Ber.Tests
             Levon(k1, 30000, null, null);
             Levon(k2, 20000, null, null);
             Levon(n1, 5000, null, null);
-            Levon(n1Hokozi, 1000, null, null);
+            n1Hokozi.SZLEVON.Add(new SZLEVON { LEVAZON = 5, TENYLEV = 1000 }); // only the code, as the advance takeover sets it
             Adatbazis.DB.SaveDB();
 
             Assert.Equal(new[] { "Kiss Anna||50000", "Nagy Béla||6000" }, Sorok(new KimutatasLevonasRiport(1, 3, new List<int> { 5 }, false, false, null, false)).Select(Sor));
