@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Data;
 using System.Linq;
@@ -175,6 +176,59 @@ namespace Ber
         public static bool VanAtfedesazIdoszakokKozott(DateTime? kezdet1, DateTime? veg1, DateTime? kezdet2, DateTime? veg2)
         {
             return (kezdet1 ?? DateTime.MinValue) <= (veg2 ?? DateTime.MaxValue) && (kezdet2 ?? DateTime.MinValue) <= (veg1 ?? DateTime.MaxValue);
+        }
+
+        /// <summary>The number of calendar days from tol to ig, both included.</summary>
+        public static int NaptariNapokSzama(DateTime tol, DateTime ig)
+        {
+            return (int)(ig.Date - tol.Date).TotalDays + 1;
+        }
+
+        /// <summary>The share (0..1) of the payroll year's days that lie inside the employment.</summary>
+        public static decimal NaptariNapAranyEv(DateTime belepes, DateTime? kilepes)
+        {
+            DateTime evEleje = HonapEleje(1), evVege = HonapVege(12);
+            DateTime tol = Kesobbi(evEleje, belepes), ig = Korabbi(evVege, kilepes ?? TavoliJovo);
+            if (ig < tol)
+                return 0;
+            return (decimal)NaptariNapokSzama(tol, ig) / NaptariNapokSzama(evEleje, evVege);
+        }
+
+        /// <summary>The number of years started from tol to ig: 1 during the first year.</summary>
+        public static int MegkezdettEvKulonbseg(DateTime tol, DateTime ig)
+        {
+            int ev = ig.Year - tol.Year;
+            if (ig.Month < tol.Month || (ig.Month == tol.Month && ig.Day < tol.Day))
+                ev--;
+            return ev + 1;
+        }
+
+        /// <summary>A period of the same weekly working time (Ertek, hours).</summary>
+        public class OsszefuzottHistory
+        {
+            public DateTime Kezdet { get; set; }
+            public DateTime Veg { get; set; }
+            public decimal Ertek { get; set; }
+        }
+
+        /// <summary>
+        /// The weekly working time of the employment between tol and ig, one element per period of
+        /// the same hours, clipped to the employment. The store keeps only the employment's current
+        /// hours, so there is one period.
+        /// </summary>
+        public static List<OsszefuzottHistory> OsszefuzMunkaido(JOGVISZONY j, DateTime tol, DateTime ig, bool osszefuz = true)
+        {
+            var lista = new List<OsszefuzottHistory>();
+            DateTime kezdet = Kesobbi(tol, j.BELEPES ?? tol), veg = Korabbi(ig, j.KILEPES ?? ig);
+            if (kezdet <= veg)
+                lista.Add(new OsszefuzottHistory { Kezdet = kezdet, Veg = veg, Ertek = j.HETIMIDO });
+            return lista;
+        }
+
+        /// <summary>The payroll's amount to pay out (rounded to forints).</summary>
+        public static decimal KifizetendoBerfizModSzerint(SZAMFEJT sz)
+        {
+            return ClassExtensions.MyExtensions.Kerekit(sz.KifizetedoOsszeg ?? 0);
         }
     }
 }
