@@ -66,7 +66,7 @@ namespace Ber
             VALLAL v = Adatbazis.DB.vallalat;
             var lista = new List<AtutalandoElem>();
             foreach (SZAMFEJT sz in Adatbazis.DB.DbForintBer.SZAMFEJT.Where(s => s.AKTUALIS == true && !s.HOKOZI
-                && s.IDOSZAK == Globalis.AktualisSzamfejtesiDatum.Month && s.JOGVISZONY.SZEMELY.VAzon == Globalis.AktualisVAzon
+                && s.IDOSZAK == Globalis.AktualisSzamfejtesiDatum.Month && s.SzamfejtesKezdet.Year == Globalis.SzamfejtesiEvInt && s.JOGVISZONY.SZEMELY.VAzon == Globalis.AktualisVAzon
                 && s.JOGVISZONY.BERFIZMOD == Allando.BerfizetesMod.Atutalas2))
             {
                 SZEMELY szemely = sz.JOGVISZONY.SZEMELY;

@@ -44,6 +44,7 @@ namespace Ber.Tests
             Szamfejtes(j, 3, 1000m).HOKOZI = true;
             Szamfejtes(j, 3, 2000m).AKTUALIS = false;
             Szamfejtes(j, 2, 3000m);
+            Szamfejtes(j, 3, 3500m).SzamfejtesKezdet = new DateTime(2023, 3, 1);
             var keszpenzes = new JOGVISZONY();
             j.SZEMELY.JOGVISZONY.Add(keszpenzes);
             Szamfejtes(keszpenzes, 3, 4000m);
@@ -67,7 +68,7 @@ namespace Ber.Tests
 
         private static SZAMFEJT Szamfejtes(JOGVISZONY j, int ho, decimal kifizetendo)
         {
-            var sz = new SZAMFEJT { IDOSZAK = ho, AKTUALIS = true, KifizetedoOsszeg = kifizetendo };
+            var sz = new SZAMFEJT { IDOSZAK = ho, SzamfejtesKezdet = new DateTime(2024, ho, 1), AKTUALIS = true, KifizetedoOsszeg = kifizetendo };
             j.SZAMFEJT.Add(sz);
             return sz;
         }
