@@ -39,14 +39,14 @@ namespace Ber
             vallalatPathTextBox = new TextBox { Name = "vallalatPathTextBox" };
             TesztUjVAzonTextBox = new CalcBox { Name = "TesztUjVAzonTextBox" };
             AtutalLevonasKodTextBox = new TextBox { Name = "AtutalLevonasKodTextBox" };
-            var atvetelButton = new Button { Name = "atvetelButton", Text = "Átvétel indítása", Location = new Point(200, 102), Width = 150 };
+            var atvetelButton = new Button { Name = "atvetelButton", Text = "Átvétel indítása", Location = new Point(12, 102), Width = 150 };
             hibauzenetListBox = new ListBox { Name = "hibauzenetListBox", Location = new Point(12, 140), Size = new Size(576, 248) };
             int y = 12;
             foreach (var sor in new[] { Tuple.Create("DOS vállalat mappája:", (Control)vallalatPathTextBox), Tuple.Create("Új vállalat azonosítója:", (Control)TesztUjVAzonTextBox),
                 Tuple.Create("Átutalás levonáskódja:", (Control)AtutalLevonasKodTextBox) })
             {
                 Controls.Add(new Label { Text = sor.Item1, Location = new Point(12, y + 3), AutoSize = true });
-                sor.Item2.SetBounds(200, y, 388, 22);
+                sor.Item2.SetBounds(200, y, 360, 22);
                 Controls.Add(sor.Item2);
                 y += 30;
             }
