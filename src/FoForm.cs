@@ -67,6 +67,10 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            var jogviszonyMenu = new ToolStripMenuItem("Jogviszony");
+            jogviszonyMenu.DropDownItems.Add("Kiválasztott jogviszony adatai", null, (s, e) => JogviszonyTorzsMegnyitasa(false));
+            jogviszonyMenu.DropDownItems.Add("Új jogviszony a kiválasztott személynek", null, (s, e) => JogviszonyTorzsMegnyitasa(true));
+            menu.Items.Add(jogviszonyMenu);
         }
 
         private class VallalatElem

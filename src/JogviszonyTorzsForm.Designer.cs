@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -283,7 +284,7 @@ namespace Ber
 
             szabAlapaSzerkTextBox.Text = jogviszony.IALAPSZAB == true ? "I" : "N";
             szabAlapTextBox.Value = jogviszony.ALAPSZAB.ToString();
-            szabElozoTextBox.ValueDecimal = jogviszony.SZABELEV.Value;
+            szabElozoTextBox.ValueDecimal = jogviszony.SZABELEV ?? 0;
             szabGyerTextBox.Value = jogviszony.SZABGYER.ToString();
             szabTanTextBox.Value = jogviszony.SzabadsagEgyebAranyositando.ToString();
             szabEgyebTextBox.Value = jogviszony.SZABEGY.ToString();
@@ -348,7 +349,7 @@ namespace Ber
             KarrierhidTolTextBox.Text = jogviszony.KARRIERHIDTOL.toStringSpecHu();
             KarrierhidIgTextBox.Text = jogviszony.KARRIERHIDIG.toStringSpecHu();
             masikTagallBiztChooseBox.Text = jogviszony.MasikTagallambanBiztositott == true ? "I" : "N";
-            if (vallalt.AdofizetesModja.ToString() == Allando.AdofizetesModja.KIVA5)
+            if (Adatbazis.DB.vallalat.AdofizetesModja.ToString() == Allando.AdofizetesModja.KIVA5)
             {
                 SzabadValZonaChBox.Text = "N";
                 SzabadValZonaMTextBox.Text = "";

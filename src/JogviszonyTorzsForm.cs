@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using System.Data.Objects;
-using System.Collections.Generic;
-using System.Data.Objects.DataClasses;
+using Ber.CustomControls;
+using ClassExtensions;
 
 namespace Ber
 {

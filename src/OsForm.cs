@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ber.CustomControls;
@@ -16,7 +17,7 @@ namespace Ber
         public enum MegjelenitesiMod { Lentrol, Jobbrol }
 
         /// <summary>Every error of the window's fields.</summary>
-        protected ErrorProvider errorProviderAll = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        protected HibaJelzo errorProviderAll = new HibaJelzo { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         private const string UresDatum = "A dátumot meg kell adni!";
         private const string HibasDatum = "Hibás dátum! (éééé.hh.nn.)";
@@ -65,7 +66,7 @@ namespace Ber
         /// Checks the field's date: an error when it is not a date, or when empty and kotelezo.
         /// Returns the date, DateTime.MinValue when there is none. Clears only its own errors.
         /// </summary>
-        protected DateTime DatumValidalas(Control kontrol, ErrorProvider ep, bool kotelezo = true)
+        protected DateTime DatumValidalas(Control kontrol, HibaJelzo ep, bool kotelezo = true)
         {
             DateTime? d = DatumDBFormara(kontrol.Text);
             string hiba = d != null ? "" : kontrol.Text.Trim() != "" ? HibasDatum : kotelezo ? UresDatum : "";
@@ -78,7 +79,7 @@ namespace Ber
         /// Checks that the start date is not after the end date (nor the end after maxIg); the error
         /// goes on the start field when tolOldal, else on the end field. Clears only its own errors.
         /// </summary>
-        protected void TolIgDatumEllenorzes(Control tol, Control ig, bool tolOldal, ErrorProvider ep, DateTime? maxIg = null)
+        protected void TolIgDatumEllenorzes(Control tol, Control ig, bool tolOldal, HibaJelzo ep, DateTime? maxIg = null)
         {
             DateTime? t = DatumDBFormara(tol.Text), i = DatumDBFormara(ig.Text);
             string hiba = t != null && i != null && t > i ? TolIgHiba
@@ -102,7 +103,7 @@ namespace Ber
         }
 
         /// <summary>True when no control under the root shows an error; else hibas is the first that does.</summary>
-        protected static bool VaneHiba(Control gyoker, ErrorProvider ep, out Control hibas)
+        protected static bool VaneHiba(Control gyoker, HibaJelzo ep, out Control hibas)
         {
             hibas = null;
             foreach (Control c in gyoker.Controls)
@@ -141,6 +142,18 @@ namespace Ber
             }
             errorProviderAll.SetError(lista, hiba);
             lista.SelectedIndexChanged += (s, e) => errorProviderAll.SetError(lista, "");
+        }
+
+        /// <summary>
+        /// A grid row (not stored, Tag null) whose cells are all empty is removed, after the grid's
+        /// own event has finished; returns whether the row is such a row.
+        /// </summary>
+        protected bool TeljesenUresSorTorles(DataGridViewRow sor)
+        {
+            if (sor.Tag != null || sor.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) != ""))
+                return false;
+            BeginInvoke((Action)(() => { if (sor.DataGridView != null && !sor.IsNewRow) sor.DataGridView.Rows.Remove(sor); }));
+            return true;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Ber
         public string VNEV { get; set; }
         public string ADOSZAM { get; set; }
         public string VTIPUS { get; set; }
-        public string AdofizetesModja { get; set; }
+        public int AdofizetesModja { get; set; }
 
         public EntitasGyujtemeny<SZEMELY> SZEMELY => Gyujtemeny<SZEMELY>();
         public EntitasGyujtemeny<KTGHELY> KTGHELY => Gyujtemeny<KTGHELY>();

@@ -38,5 +38,19 @@ namespace Ber
         {
             return (kezdet1 ?? DateTime.MinValue) <= (veg2 ?? DateTime.MaxValue) && (kezdet2 ?? DateTime.MinValue) <= (veg1 ?? DateTime.MaxValue);
         }
+    
+        /// <summary>
+        /// The year's leave: the base, children's and other proportional days in proportion to the
+        /// days employed in the payroll year (halves rounded up), plus last year's and the other days.
+        /// </summary>
+        public static decimal IdoaranyosSzabadsag(JOGVISZONY jogviszony, int? alap, int? gyermek, int? egyebAranyositando,
+            decimal? elozoEvi, int? egyeb, DateTime? belepes, DateTime? kilepes)
+        {
+            DateTime ev1 = new DateTime(Globalis.SzamfejtesiEvInt, 1, 1), ev2 = new DateTime(Globalis.SzamfejtesiEvInt, 12, 31);
+            DateTime tol = belepes > ev1 ? belepes.Value : ev1, ig = kilepes < ev2 ? kilepes.Value : ev2;
+            decimal napok = Math.Max(0, (decimal)(ig - tol).TotalDays + 1);
+            decimal aranyos = (alap ?? 0) + (gyermek ?? 0) + (egyebAranyositando ?? 0);
+            return Math.Round(aranyos * napok / ((decimal)(ev2 - ev1).TotalDays + 1), MidpointRounding.AwayFromZero) + (elozoEvi ?? 0) + (egyeb ?? 0);
+        }
     }
 }
