@@ -9,6 +9,20 @@ namespace Ber.Allando
         public const string NemSzamit0 = "0";
     }
 
+    /// <summary>The first-marriage allowance's monthly code on form 53; a month without it stays empty.</summary>
+    public static class SZJAElsohazasKod
+    {
+        public const string TeljesEn1 = "1";
+        public const string TeljesO2 = "2";
+        public const string Megosztva3 = "3";
+        public const string NemJogosult = "";
+    }
+
+    public static class HazastarsTipus
+    {
+        public const string Nincs0 = "0";
+    }
+
     public static class EltartottMegosztasMod
     {
         public const string Nincs1 = "1";

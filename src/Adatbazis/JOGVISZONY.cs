@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using Adatbazis;
 
@@ -173,6 +174,12 @@ namespace Ber
         public decimal? EltartottKedvMegosztasErteke { get; set; }
         public bool CsaladiKedvJarulekokbol { get; set; }
         public decimal? SZABTENYL { get; set; }
+
+        /// <summary>How the family allowance is shared in the month: the month's setting, else the employment's.</summary>
+        public string EltartottKedvMegosztasModH(int ho)
+        {
+            return JOGEltartottKedvezmeny.FirstOrDefault(k => k.Honap == ho)?.KedvMegosztasMod ?? EltartottKedvMegosztasMod;
+        }
 
         public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
         [ForeignKey("KTGHELY")]

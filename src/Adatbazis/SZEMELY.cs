@@ -47,11 +47,22 @@ namespace Ber
         public string KOZTNEV { get; set; }
         public string KOZTER { get; set; }
         public string HAZSZAM { get; set; }
+        public bool? NEME { get; set; }
+        public string EPULET { get; set; } = "";
+        public string LEPCSO { get; set; } = "";
+        public string EMELET { get; set; } = "";
+        public string AJTO { get; set; } = "";
+        public string SzamlavezetoBankNeve { get; set; }
+        public string HazasTTipus { get; set; }
+        public string HazasTAdoazonosito { get; set; }
+        public string HazasTVezeteknev { get; set; }
+        public string HazasTUtonev { get; set; }
 
         public VALLAL VALLAL { get => Hivatkozas<VALLAL>(); set => Hivatkozas(value); }
         public EntitasGyujtemeny<JOGVISZONY> JOGVISZONY => Gyujtemeny<JOGVISZONY>();
         public EntitasGyujtemeny<ELTARTOTT> ELTARTOTT => Gyujtemeny<ELTARTOTT>();
         public EntitasGyujtemeny<EMLEKEZ> EMLEKEZ => Gyujtemeny<EMLEKEZ>();
+        public EntitasGyujtemeny<SZJAAdatlapAdat> SZJAAdatlapAdat => Gyujtemeny<SZJAAdatlapAdat>();
         public EntitasGyujtemeny<SzemelySZJAAdat> SzemelySZJAAdat => Gyujtemeny<SzemelySZJAAdat>();
     }
 }

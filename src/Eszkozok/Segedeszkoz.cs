@@ -34,6 +34,12 @@ namespace Ber
             }
         }
 
+        /// <summary>A dependant's name (only one name of a dependant is kept).</summary>
+        public static string TeljesNevEltarott(ELTARTOTT e, NevTipus tipus)
+        {
+            return string.Join(" ", new[] { e.VNEV, e.KNEV }).Trim();
+        }
+
         /// <summary>The payroll year's last two digits, the year part of the form ids (e.g. "19" for "19K37A").</summary>
         public static string SzamfDatumEv => (Globalis.SzamfejtesiEvInt % 100).ToString("D2");
 
