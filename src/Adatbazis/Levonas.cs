@@ -9,5 +9,9 @@ namespace Ber
         [Key]
         public int LEVAZON { get; set; }
         public string LEVNEV { get; set; }
+        public bool? ADOACSOKK { get; set; }
+        public bool? KIFKORLAT { get; set; }
+        public string BRUNET { get; set; }
+        public string ADLAPSOR { get; set; }
     }
 }

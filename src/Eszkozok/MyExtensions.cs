@@ -87,5 +87,27 @@ namespace ClassExtensions
         {
             return elvalasztoNelkul ? (szamla ?? "").Replace("-", "").Replace(" ", "") : szamla;
         }
+
+        /// <summary>Rounds half away from zero to the given decimals.</summary>
+        public static decimal Kerekit(this decimal d, int tizedes = 0)
+        {
+            return Math.Round(d, tizedes, MidpointRounding.AwayFromZero);
+        }
+
+        public static decimal? Kerekit(this decimal? d, int tizedes = 0)
+        {
+            return d?.Kerekit(tizedes);
+        }
+
+        /// <summary>Whether the date lies between tol and ig, both included.</summary>
+        public static bool In(this DateTime d, DateTime tol, DateTime ig)
+        {
+            return d >= tol && d <= ig;
+        }
+
+        public static bool In(this DateTime? d, DateTime tol, DateTime ig)
+        {
+            return d.HasValue && d.Value.In(tol, ig);
+        }
     }
 }
