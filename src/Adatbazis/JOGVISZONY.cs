@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using Adatbazis;
 
@@ -14,6 +15,30 @@ namespace Ber
         public string FoglalkozasJellege { get; set; }
         public DateTime? BELEPES { get; set; }
         public DateTime? KILEPES { get; set; }
+        public int? Magzat1Szam { get; set; }
+        public DateTime? Magzat1Kezdet { get; set; }
+        public DateTime? Magzat1Veg { get; set; }
+        public int? Magzat2Szam { get; set; }
+        public DateTime? Magzat2Kezdet { get; set; }
+        public DateTime? Magzat2Veg { get; set; }
+        public DateTime? EltartottKedvNyilatDatum { get; set; }
+        public DateTime? EltartottKedvNyilatBekovDatum { get; set; }
+
+        public EntitasGyujtemeny<MunkPJarulekNegyedevek> MunkPJarulekNegyedevek => Gyujtemeny<MunkPJarulekNegyedevek>();
+        public EntitasGyujtemeny<EGBiztJarulekElozoEv> EGBiztJarulekElozoEv => Gyujtemeny<EGBiztJarulekElozoEv>();
+        public EntitasGyujtemeny<TavolletAdatok> TavolletAdatok => Gyujtemeny<TavolletAdatok>();
+        public EntitasGyujtemeny<JOGEltartott> JOGEltartott => Gyujtemeny<JOGEltartott>();
+        public EntitasGyujtemeny<JOGEltartottKedvezmeny> JOGEltartottKedvezmeny => Gyujtemeny<JOGEltartottKedvezmeny>();
+        public bool HozottJarulekAdatokIgazolasra { get; set; }
+        public decimal? HozottElozoNyugdijJarulekAlap { get; set; }
+        public decimal? HozottNyugdijJarulekKedv { get; set; }
+        public decimal? HozottNyugdijJarulekLevont { get; set; }
+        public decimal? HozottElozoEgbiztJarulekAlap { get; set; }
+        public decimal? HozottTermEgbiztJarulekKedv { get; set; }
+        public decimal? HozottTermEgbiztJarulekLevont { get; set; }
+        public decimal? HozottPenzbEgbiztJarulekKedv { get; set; }
+        public decimal? HozottPenzbEgbiztJarulekLevont { get; set; }
+        public decimal? HozottMunkaPiaciJarLevont { get; set; }
         public string FOGMOD { get; set; }
         public string MUNKATR { get; set; }
         public string MUNKAKOR { get; set; }
@@ -39,7 +64,7 @@ namespace Ber
         public string SzakmunkasTanuloKepzseiIdeje { get; set; }
         public string KTGELSZ { get; set; }
         public string FEORSZAM { get; set; }
-        public string FEORREGI { get; set; }
+        public string FEORREGI { get; set; } = "";
         public string JOGCIMAZON { get; set; }
         public string ALKMINAZON { get; set; }
         public string TavolletiDijSzamitasiMod { get; set; }
@@ -143,6 +168,18 @@ namespace Ber
         public int? KERETHO { get; set; }
         public int? SzabadsagEgyebAranyositando { get; set; }
         public int? KTGHELY { get; set; }
+        public int? EltartottakSzama { get; set; }
+        public int? KedvezEltartottakSzama { get; set; }
+        public string EltartottKedvMegosztasMod { get; set; } = "1";
+        public decimal? EltartottKedvMegosztasErteke { get; set; }
+        public bool CsaladiKedvJarulekokbol { get; set; }
+        public decimal? SZABTENYL { get; set; }
+
+        /// <summary>How the family allowance is shared in the month: the month's setting, else the employment's.</summary>
+        public string EltartottKedvMegosztasModH(int ho)
+        {
+            return JOGEltartottKedvezmeny.FirstOrDefault(k => k.Honap == ho)?.KedvMegosztasMod ?? EltartottKedvMegosztasMod;
+        }
 
         public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
         [ForeignKey("KTGHELY")]
@@ -150,5 +187,9 @@ namespace Ber
         public EntitasGyujtemeny<JOGPOTLEK> JOGPOTLEK => Gyujtemeny<JOGPOTLEK>();
         public EntitasGyujtemeny<JOGEJUT> JOGEJUT => Gyujtemeny<JOGEJUT>();
         public EntitasGyujtemeny<SZAMFEJT> SZAMFEJT => Gyujtemeny<SZAMFEJT>();
+        public EntitasGyujtemeny<HuzamosTavollet> HuzamosTavollet => Gyujtemeny<HuzamosTavollet>();
+        public EntitasGyujtemeny<JOGLEVON> JOGLEVON => Gyujtemeny<JOGLEVON>();
+        public EntitasGyujtemeny<JOGTBELL> JOGTBELL => Gyujtemeny<JOGTBELL>();
+        public EntitasGyujtemeny<EMUNKAKOR> EMUNKAKOR => Gyujtemeny<EMUNKAKOR>();
     }
 }
