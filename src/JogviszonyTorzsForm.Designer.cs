@@ -349,7 +349,7 @@ namespace Ber
             KarrierhidTolTextBox.Text = jogviszony.KARRIERHIDTOL.toStringSpecHu();
             KarrierhidIgTextBox.Text = jogviszony.KARRIERHIDIG.toStringSpecHu();
             masikTagallBiztChooseBox.Text = jogviszony.MasikTagallambanBiztositott == true ? "I" : "N";
-            if (Adatbazis.DB.vallalat.AdofizetesModja.ToString() == Allando.AdofizetesModja.KIVA5)
+            if (Adatbazis.DB.vallalat.AdofizetesModja?.ToString() == Allando.AdofizetesModja.KIVA5)
             {
                 SzabadValZonaChBox.Text = "N";
                 SzabadValZonaMTextBox.Text = "";

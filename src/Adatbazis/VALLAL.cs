@@ -11,7 +11,6 @@ namespace Ber
         public string VNEV { get; set; }
         public string ADOSZAM { get; set; }
         public string VTIPUS { get; set; }
-        public int AdofizetesModja { get; set; }
         /// <summary>The owner's tax id, for a sole trader.</summary>
         public string ADOAZON { get; set; }
         public string IRSZAM { get; set; }

@@ -183,7 +183,7 @@ namespace Ber
         {
             return (kezdet1 ?? DateTime.MinValue) <= (veg2 ?? DateTime.MaxValue) && (kezdet2 ?? DateTime.MinValue) <= (veg1 ?? DateTime.MaxValue);
         }
-    
+
         /// <summary>
         /// The year's leave: the base, children's and other proportional days in proportion to the
         /// days employed in the payroll year (halves rounded up), plus last year's and the other days.
@@ -196,6 +196,7 @@ namespace Ber
             decimal napok = Math.Max(0, (decimal)(ig - tol).TotalDays + 1);
             decimal aranyos = (alap ?? 0) + (gyermek ?? 0) + (egyebAranyositando ?? 0);
             return Math.Round(aranyos * napok / ((decimal)(ev2 - ev1).TotalDays + 1), MidpointRounding.AwayFromZero) + (elozoEvi ?? 0) + (egyeb ?? 0);
+        }
 
         /// <summary>The number of calendar days from tol to ig, both included.</summary>
         public static int NaptariNapokSzama(DateTime tol, DateTime ig)
