@@ -9,5 +9,6 @@ namespace Ber
         [Key]
         public int EGYEBAZ { get; set; }
         public string EGYEBNEV { get; set; }
+        public string SzamitasiMod { get; set; }
     }
 }

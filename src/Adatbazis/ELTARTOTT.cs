@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using Adatbazis;
 
 namespace Ber
@@ -10,10 +11,17 @@ namespace Ber
         [Key]
         public int ELTARTAZ { get; set; }
         public int SZEMELYAZ { get; set; }
-        public string VEZNEV { get; set; }
-        public string UTONEV { get; set; }
+        public string VNEV { get; set; }
+        public string KNEV { get; set; }
         public string ADOAZON { get; set; }
         public DateTime? SZULIDO { get; set; }
+
+        /// <summary>The dependant's code in the month on the employment jogazon ("" when none is recorded).</summary>
+        public string ELTKODHonap(int honap, int jogazon)
+        {
+            return SZEMELY?.JOGVISZONY.FirstOrDefault(j => j.JOGAZON == jogazon)?.JOGEltartott
+                .FirstOrDefault(e => e.Honap == honap && e.ELTARTAZ == ELTARTAZ)?.Tipus ?? "";
+        }
 
         public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using Adatbazis;
 
@@ -63,7 +64,7 @@ namespace Ber
         public string SzakmunkasTanuloKepzseiIdeje { get; set; }
         public string KTGELSZ { get; set; }
         public string FEORSZAM { get; set; }
-        public string FEORREGI { get; set; }
+        public string FEORREGI { get; set; } = "";
         public string JOGCIMAZON { get; set; }
         public string ALKMINAZON { get; set; }
         public string TavolletiDijSzamitasiMod { get; set; }
@@ -167,6 +168,18 @@ namespace Ber
         public int? KERETHO { get; set; }
         public int? SzabadsagEgyebAranyositando { get; set; }
         public int? KTGHELY { get; set; }
+        public int? EltartottakSzama { get; set; }
+        public int? KedvezEltartottakSzama { get; set; }
+        public string EltartottKedvMegosztasMod { get; set; } = "1";
+        public decimal? EltartottKedvMegosztasErteke { get; set; }
+        public bool CsaladiKedvJarulekokbol { get; set; }
+        public decimal? SZABTENYL { get; set; }
+
+        /// <summary>How the family allowance is shared in the month: the month's setting, else the employment's.</summary>
+        public string EltartottKedvMegosztasModH(int ho)
+        {
+            return JOGEltartottKedvezmeny.FirstOrDefault(k => k.Honap == ho)?.KedvMegosztasMod ?? EltartottKedvMegosztasMod;
+        }
 
         public SZEMELY SZEMELY { get => Hivatkozas<SZEMELY>(); set => Hivatkozas(value); }
         [ForeignKey("KTGHELY")]
@@ -174,5 +187,9 @@ namespace Ber
         public EntitasGyujtemeny<JOGPOTLEK> JOGPOTLEK => Gyujtemeny<JOGPOTLEK>();
         public EntitasGyujtemeny<JOGEJUT> JOGEJUT => Gyujtemeny<JOGEJUT>();
         public EntitasGyujtemeny<SZAMFEJT> SZAMFEJT => Gyujtemeny<SZAMFEJT>();
+        public EntitasGyujtemeny<HuzamosTavollet> HuzamosTavollet => Gyujtemeny<HuzamosTavollet>();
+        public EntitasGyujtemeny<JOGLEVON> JOGLEVON => Gyujtemeny<JOGLEVON>();
+        public EntitasGyujtemeny<JOGTBELL> JOGTBELL => Gyujtemeny<JOGTBELL>();
+        public EntitasGyujtemeny<EMUNKAKOR> EMUNKAKOR => Gyujtemeny<EMUNKAKOR>();
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using System.Globalization;
 using System.IO;
 
@@ -86,6 +88,42 @@ namespace ClassExtensions
         public static string BankszamlaszamFormazasEBank(this string szamla, bool elvalasztoNelkul)
         {
             return elvalasztoNelkul ? (szamla ?? "").Replace("-", "").Replace(" ", "") : szamla;
+        }
+
+        /// <summary>Rounds half away from zero to the given decimals.</summary>
+        public static decimal Kerekit(this decimal d, int tizedes = 0)
+        {
+            return Math.Round(d, tizedes, MidpointRounding.AwayFromZero);
+        }
+
+        public static decimal? Kerekit(this decimal? d, int tizedes = 0)
+        {
+            return d?.Kerekit(tizedes);
+        }
+
+        /// <summary>Whether the date lies between tol and ig, both included.</summary>
+        public static bool In(this DateTime d, DateTime tol, DateTime ig)
+        {
+            return d >= tol && d <= ig;
+        }
+
+        public static bool In(this DateTime? d, DateTime tol, DateTime ig)
+        {
+            return d.HasValue && d.Value.In(tol, ig);
+        }
+    
+        /// <summary>Checks the row: every editable cell must be filled; the cells' ErrorText tell what is missing.</summary>
+        public static void ValidateRow(this DataGridView grid, int sorIndex)
+        {
+            foreach (DataGridViewCell c in grid.Rows[sorIndex].Cells)
+                c.ErrorText = !c.ReadOnly && Convert.ToString(c.FormattedValue).Trim() == "" ? "Ki kell tölteni!" : "";
+        }
+
+        /// <summary>True when neither the row nor its cells show an error.</summary>
+        public static bool NincsSorHiba(this DataGridView grid, int sorIndex)
+        {
+            DataGridViewRow sor = grid.Rows[sorIndex];
+            return sor.ErrorText == "" && sor.Cells.Cast<DataGridViewCell>().All(c => c.ErrorText == "");
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Data;
 using System.Linq;
@@ -23,6 +24,8 @@ namespace Ber
             {
                 case NevTipus.Mostani:
                     return string.Join(" ", new[] { sz.TITULUS, sz.VEZNEV, sz.UTONEV }).Trim().Replace("  ", " ");
+                case NevTipus.Elozo:
+                    return string.Join(" ", new[] { sz.ELOZOVEZNEV, sz.ELOZOUTONEV }).Trim();
                 case NevTipus.Szuletesi:
                     return string.Join(" ", new[] { sz.LVEZNEV, sz.LUTONEV }).Trim();
                 case NevTipus.Anyja:
@@ -30,6 +33,27 @@ namespace Ber
                 default:
                     return "";
             }
+        }
+
+        /// <summary>A dependant's name (only one name of a dependant is kept).</summary>
+        public static string TeljesNevEltarott(ELTARTOTT e, NevTipus tipus)
+        {
+            return string.Join(" ", new[] { e.VNEV, e.KNEV }).Trim();
+        }
+
+        /// <summary>The payroll year's last two digits, the year part of the form ids (e.g. "19" for "19K37A").</summary>
+        public static string SzamfDatumEv => (Globalis.SzamfejtesiEvInt % 100).ToString("D2");
+
+        /// <summary>The owner's tax id when the company is a sole trader; "" otherwise.</summary>
+        public static string EgyeniCegAdoazonosito(VALLAL v)
+        {
+            return v.VTIPUS == Allando.VallalkozasTipusa.Egyeni2 ? v.ADOAZON ?? "" : "";
+        }
+
+        /// <summary>The person's mailing address in one line, as TeljesCim.</summary>
+        public static string TeljesLevCim(SZEMELY sz)
+        {
+            return Cim(sz.LEVIRSZAM, sz.LEVHELYSEG, sz.LEVKOZTNEV, sz.LEVKOZTER, sz.LEVHAZSZAM);
         }
 
         /// <summary>Reads a table of the DOS program's dBase files in the folder with the SQL given.</summary>
@@ -158,6 +182,73 @@ namespace Ber
         public static bool VanAtfedesazIdoszakokKozott(DateTime? kezdet1, DateTime? veg1, DateTime? kezdet2, DateTime? veg2)
         {
             return (kezdet1 ?? DateTime.MinValue) <= (veg2 ?? DateTime.MaxValue) && (kezdet2 ?? DateTime.MinValue) <= (veg1 ?? DateTime.MaxValue);
+        }
+
+        /// <summary>
+        /// The year's leave: the base, children's and other proportional days in proportion to the
+        /// days employed in the payroll year (halves rounded up), plus last year's and the other days.
+        /// </summary>
+        public static decimal IdoaranyosSzabadsag(JOGVISZONY jogviszony, int? alap, int? gyermek, int? egyebAranyositando,
+            decimal? elozoEvi, int? egyeb, DateTime? belepes, DateTime? kilepes)
+        {
+            DateTime ev1 = new DateTime(Globalis.SzamfejtesiEvInt, 1, 1), ev2 = new DateTime(Globalis.SzamfejtesiEvInt, 12, 31);
+            DateTime tol = belepes > ev1 ? belepes.Value : ev1, ig = kilepes < ev2 ? kilepes.Value : ev2;
+            decimal napok = Math.Max(0, (decimal)(ig - tol).TotalDays + 1);
+            decimal aranyos = (alap ?? 0) + (gyermek ?? 0) + (egyebAranyositando ?? 0);
+            return Math.Round(aranyos * napok / ((decimal)(ev2 - ev1).TotalDays + 1), MidpointRounding.AwayFromZero) + (elozoEvi ?? 0) + (egyeb ?? 0);
+        }
+
+        /// <summary>The number of calendar days from tol to ig, both included.</summary>
+        public static int NaptariNapokSzama(DateTime tol, DateTime ig)
+        {
+            return (int)(ig.Date - tol.Date).TotalDays + 1;
+        }
+
+        /// <summary>The share (0..1) of the payroll year's days that lie inside the employment.</summary>
+        public static decimal NaptariNapAranyEv(DateTime belepes, DateTime? kilepes)
+        {
+            DateTime evEleje = HonapEleje(1), evVege = HonapVege(12);
+            DateTime tol = Kesobbi(evEleje, belepes), ig = Korabbi(evVege, kilepes ?? TavoliJovo);
+            if (ig < tol)
+                return 0;
+            return (decimal)NaptariNapokSzama(tol, ig) / NaptariNapokSzama(evEleje, evVege);
+        }
+
+        /// <summary>The number of years started from tol to ig: 1 during the first year.</summary>
+        public static int MegkezdettEvKulonbseg(DateTime tol, DateTime ig)
+        {
+            int ev = ig.Year - tol.Year;
+            if (ig.Month < tol.Month || (ig.Month == tol.Month && ig.Day < tol.Day))
+                ev--;
+            return ev + 1;
+        }
+
+        /// <summary>A period of the same weekly working time (Ertek, hours).</summary>
+        public class OsszefuzottHistory
+        {
+            public DateTime Kezdet { get; set; }
+            public DateTime Veg { get; set; }
+            public decimal Ertek { get; set; }
+        }
+
+        /// <summary>
+        /// The weekly working time of the employment between tol and ig, one element per period of
+        /// the same hours, clipped to the employment. The store keeps only the employment's current
+        /// hours, so there is one period.
+        /// </summary>
+        public static List<OsszefuzottHistory> OsszefuzMunkaido(JOGVISZONY j, DateTime tol, DateTime ig, bool osszefuz = true)
+        {
+            var lista = new List<OsszefuzottHistory>();
+            DateTime kezdet = Kesobbi(tol, j.BELEPES ?? tol), veg = Korabbi(ig, j.KILEPES ?? ig);
+            if (kezdet <= veg)
+                lista.Add(new OsszefuzottHistory { Kezdet = kezdet, Veg = veg, Ertek = j.HETIMIDO });
+            return lista;
+        }
+
+        /// <summary>The payroll's amount to pay out (rounded to forints).</summary>
+        public static decimal KifizetendoBerfizModSzerint(SZAMFEJT sz)
+        {
+            return ClassExtensions.MyExtensions.Kerekit(sz.KifizetedoOsszeg ?? 0);
         }
     }
 }
