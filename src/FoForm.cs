@@ -67,9 +67,12 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            var jogviszonyMenu = new ToolStripMenuItem("Jogviszony");
+            jogviszonyMenu.DropDownItems.Add("Kiválasztott jogviszony adatai", null, (s, e) => JogviszonyTorzsMegnyitasa(false));
+            jogviszonyMenu.DropDownItems.Add("Új jogviszony a kiválasztott személynek", null, (s, e) => JogviszonyTorzsMegnyitasa(true));
+            menu.Items.Add(jogviszonyMenu);
             menu.Items.Add("Számfejtés", null, (s, e) => SzamfejtesMegnyitasa());
             NyomtatvanyMenuLetrehozasa();
-            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
             var adatok = new ToolStripMenuItem("Adatok");
             adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
             adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
@@ -80,6 +83,7 @@ namespace Ber
             utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());
             utalas.DropDownItems.Add("Electra/CS...", null, (s, e) => ElectraCS());
             menu.Items.Add(utalas);
+            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
         }
 
         private class VallalatElem
