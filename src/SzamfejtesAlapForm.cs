@@ -29,13 +29,17 @@ namespace Ber
         {
         }
 
-        /// <summary>Puts back the payroll's saved values (and those of its lines).</summary>
+        /// <summary>
+        /// Puts back the payroll's saved values (and those of its lines) and shows them, so a box
+        /// validated while the window closes writes back the saved value.
+        /// </summary>
         protected void SzamfejtesVisszaallit()
         {
             SZAMFEJT sz = szamfejtes.szDB;
             foreach (object sor in sz.SZEJUT.Cast<object>().Concat(sz.SZLEVON).Concat(sz.SZNEMREND).Concat(sz.SZTBEL).ToList())
                 Adatbazis.DB.Ujratolt(sor);
             Adatbazis.DB.Ujratolt(sz);
+            FormAdatokFrissitese();
         }
     }
 }

@@ -109,8 +109,8 @@ namespace Ber
             var panel = new TableLayoutPanel { Location = hely, AutoSize = true, ColumnCount = 2 };
             foreach (var sor in sorok)
             {
-                panel.Controls.Add(new Label { Text = sor.Key, AutoSize = true, Margin = new Padding(3, 4, 12, 3) });
-                panel.Controls.Add(new Label { Width = 110, TextAlign = ContentAlignment.MiddleRight, Margin = new Padding(3, 4, 3, 3) });
+                panel.Controls.Add(new Label { Text = sor.Key, AutoSize = true, Margin = new Padding(3, 3, 12, 3) });
+                panel.Controls.Add(new Label { Width = 90, Height = 16, TextAlign = ContentAlignment.MiddleRight, Margin = new Padding(3, 3, 3, 3) });
             }
             return panel;
         }
@@ -127,8 +127,8 @@ namespace Ber
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            Size = new Size(1000, 680);
-            StartPosition = FormStartPosition.CenterParent;
+            Size = new Size(1000, 420);
+            StartPosition = FormStartPosition.CenterScreen;
             tabControl = new TabControl { Dock = DockStyle.Fill };
             adatokTabPage = new TabPage("Adatok");
             reportTabPage = new TabPage("Nyilvántartó lap");
@@ -153,7 +153,7 @@ namespace Ber
             berElolegLevonasJogcimListaControl.Validated += berElolegLevonasJogcimListaControl_Validated;
             adatokTabPage.Controls.AddRange(new Control[] { kltsHelyListaControl, berElolegLevonasJogcimListaControl });
 
-            eredmenyPanel = Tablazat(Eredmenyek, new Point(12, 290));
+            eredmenyPanel = Tablazat(Eredmenyek, new Point(450, 8));
             adatokTabPage.Controls.Add(eredmenyPanel);
             munkaltatoPanel = Tablazat(MunkaltatoiTerhek, new Point(5, 20));
             TesztGroupBox = new GroupBox { Text = "Munkáltatói terhek", Size = new Size(140, 50), Location = new Point(835, 50) };
