@@ -126,7 +126,8 @@ namespace Ber.Allando
     }
 
     public static class TermeszetbeniTipus { public const string BerenKivuli_1 = "1", SZEPKartya2 = "2", EgyesMeghatarozott3 = "3", Egyeb4 = "4", JuttatottPenzosszeg5 = "5"; }
-    public static class FoglalkoztatasModja { public const string Nyugdijas3 = "3"; }
+    public static class FoglalkoztatasModja { public const string Nyugdijas3 = "3", Alkalmi6 = "6", MezogazdIdeny7 = "7", TurisztIdeny8 = "8", FilmipariStatiszta9 = "9"; }
+    public static class KotelezoenFizetendoBer { public const string GarantalberminimumG = "G"; }
     public static class KilepesOk { public const string Elhunyt11 = "11"; }
     public static class MinJarulekAlapTagSzocho { public const string GarantaltMinimalberG = "G", MinimalberM = "M"; }
     public static class NemRendszJelleg { public const string Vegkielegites6 = "6"; }

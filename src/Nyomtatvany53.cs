@@ -1,19 +1,9 @@
 using ClassExtensions;
 using log4net;
-using log4net.Repository.Hierarchy;
-using Microsoft.Win32.TaskScheduler;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.Entity;
-using System.Data.Entity.ModelConfiguration.Conventions;
-using System.Data.Odbc;
-using System.Data.OleDb;
 using System.Linq;
-using System.Management;
 using System.Reflection;
-using System.Windows.Forms;
-using System.Xml.Linq;
 
 
 namespace Ber

@@ -42,6 +42,8 @@ namespace Ber
                 SzabadValZonaKedv = j.SzabadValZonaKedv == true, SzabadValZonaKedvDatumtol = j.SzabadValZonaKedvDatumtol,
                 KutatokUtaniKedv = j.KutatokUtaniKedv == true, KutatokUtaniKedvDatumtol = j.KutatokUtaniKedvDatumtol,
                 DoktorjeloltUtaniKedv = j.DoktorjeloltUtaniKedv == true, DoktorjeloltUtaniKedvDatumtol = j.DoktorjeloltUtaniKedvDatumtol,
+                UtolsoMunkanap = j.UTMUNKNAP, AlkMinNyugdijKod = j.SZEMELY.NYUGDKOD, EgyszKotelezoenFizBer = j.EgyszKotelezoenFizBer, EKHOsKozteherTeljesites = j.EKHOsKozteherTeljesites,
+                JarHazasKedvezmeny = j.JarHazasKedvezmeny, HazasKedvKezdete = j.HazasKedvKezdete, HazasKedvVege = j.HazasKedvVege, HazasKedvMaxOsszeg = j.HazasKedvMaxOsszeg,
                 ReszmunkaidosKedv = j.RESZMUNKKEDV == true, ReszmunkaidosKedvDatumtol = j.RESZMUNKDATE, FEOR9VEletkoerAlapjanTiltas = j.FEOR9VEletkoerAlapjanTiltas == true,
             };
             if (sz.SzamfejtesKezdet > sz.SzamfejtesVeg)

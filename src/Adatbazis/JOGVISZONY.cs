@@ -187,6 +187,7 @@ namespace Ber
         public EntitasGyujtemeny<JOGPOTLEK> JOGPOTLEK => Gyujtemeny<JOGPOTLEK>();
         public EntitasGyujtemeny<JOGEJUT> JOGEJUT => Gyujtemeny<JOGEJUT>();
         public EntitasGyujtemeny<SZAMFEJT> SZAMFEJT => Gyujtemeny<SZAMFEJT>();
+        public EntitasGyujtemeny<JOGMUNKAIDO> JOGMUNKAIDO => Gyujtemeny<JOGMUNKAIDO>();
         public EntitasGyujtemeny<HuzamosTavollet> HuzamosTavollet => Gyujtemeny<HuzamosTavollet>();
         public EntitasGyujtemeny<JOGLEVON> JOGLEVON => Gyujtemeny<JOGLEVON>();
         public EntitasGyujtemeny<JOGTBELL> JOGTBELL => Gyujtemeny<JOGTBELL>();

@@ -46,6 +46,15 @@ namespace Ber
         public DateTime SzuletesiIdo { get; set; }
         public DateTime SzamfejtesKezdet { get; set; }
         public DateTime SzamfejtesVeg { get; set; }
+        public DateTime? UtolsoMunkanap { get; set; }
+        public string AlkMinNyugdijKod { get; set; }
+        public string EgyszKotelezoenFizBer { get; set; }
+        public bool EKHOsKozteherTeljesites { get; set; }
+        public bool JarHazasKedvezmeny { get; set; }
+        public DateTime? HazasKedvKezdete { get; set; }
+        public DateTime? HazasKedvVege { get; set; }
+        public decimal HazasKedvMaxOsszeg { get; set; }
+        public decimal EgyebOsztalekElolegAdoja { get; set; }
         public string FOGMOD { get; set; }
         public string FOGJEL { get; set; }
         public decimal HaviBer { get; set; }

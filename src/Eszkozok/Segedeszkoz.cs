@@ -218,16 +218,26 @@ namespace Ber
         }
 
         /// <summary>
-        /// The weekly working time of the employment between tol and ig, one element per period of
-        /// the same hours, clipped to the employment. The store keeps only the employment's current
-        /// hours, so there is one period.
+        /// The weekly working time of the employment between tol and ig, clipped to the employment:
+        /// one element per period of the earlier hours (JOGMUNKAIDO) and of the current ones; with
+        /// osszefuz, adjacent periods of the same hours are joined.
         /// </summary>
         public static List<OsszefuzottHistory> OsszefuzMunkaido(JOGVISZONY j, DateTime tol, DateTime ig, bool osszefuz = true)
         {
             var lista = new List<OsszefuzottHistory>();
             DateTime kezdet = Kesobbi(tol, j.BELEPES ?? tol), veg = Korabbi(ig, j.KILEPES ?? ig);
-            if (kezdet <= veg)
-                lista.Add(new OsszefuzottHistory { Kezdet = kezdet, Veg = veg, Ertek = j.HETIMIDO });
+            for (DateTime t = kezdet; t <= veg; t = lista.Last().Veg.AddDays(1))
+            {
+                JOGMUNKAIDO m = j.JOGMUNKAIDO.Where(x => x.Datumig >= t).OrderBy(x => x.Datumig).FirstOrDefault();
+                DateTime v = m == null ? veg : Korabbi(veg, m.Datumig);
+                decimal ertek = m?.HETIMIDO ?? j.HETIMIDO;
+                if (osszefuz && lista.Count > 0 && lista.Last().Ertek == ertek)
+                    lista.Last().Veg = v;
+                else
+                    lista.Add(new OsszefuzottHistory { Kezdet = t, Veg = v, Ertek = ertek });
+                if (v == veg)
+                    break;
+            }
             return lista;
         }
 

@@ -93,12 +93,59 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void UresSzemelylistaEgyHiba()
+        public void Bevallas53CLapBbolEs4bolEltartottakLaponkent()
+        {
+            SZEMELY sz = Alapadatok().SZEMELY;
+            foreach (var a in new[] { ("18-D", 1000000m), ("45-B", 20000m), ("165-D", 7000m), ("65-B", 100000m), ("610-B", 1m) })
+                sz.SZJAAdatlapAdat.Add(new SZJAAdatlapAdat { Cimke = a.Item1, SzamErtek = a.Item2 });
+            for (int i = 1; i <= 4; i++)
+                sz.ELTARTOTT.Add(new ELTARTOTT { VNEV = "Kiss", KNEV = "Gyerek" + i, ADOAZON = "84000000" + i, SZULIDO = new System.DateTime(2010 + i, 1, 1) });
+            Adatbazis.DB.SaveDB();
+
+            XElement ny = Menu("53").Single();
+
+            Assert.Equal("130000", Mezo(ny, "[B]B48"));
+            Assert.Equal("7000", Mezo(ny, "[04]E178"));
+            Assert.Equal("137000", Mezo(ny, "[C]C61"));
+            Assert.Equal("37000", Mezo(ny, "[C]C77"));
+            Assert.Equal("0", Mezo(ny, "[C]C80"));
+            Assert.Equal("840000001", Mezo(ny, "152_adoazon"));
+            Assert.Equal("840000003", Mezo(ny, "154_adoazon"));
+            Assert.Equal("840000004", Mezo(ny, "152_adoazon", 2));
+            Assert.Equal("2", Mezo(ny, "03_lapszám", 2));
+            Assert.Null(Mezo(ny, "153_adoazon", 2));
+        }
+
+        [Fact]
+        public void Bevallas08KetMunkaidoKetReszre()
+        {
+            JOGVISZONY j = Alapadatok();
+            j.HETIMIDO = 40;
+            j.JOGMUNKAIDO.Add(new JOGMUNKAIDO { Datumig = new System.DateTime(2018, 3, 12), HETIMIDO = 20 });
+            j.SZAMFEJT.Add(new SZAMFEJT { IDOSZAK = 3, AKTUALIS = true, FOGJEL = "2", SzamfejtesKezdet = new System.DateTime(2018, 3, 1),
+                SzamfejtesVeg = new System.DateTime(2018, 3, 31), EKHOsJovedelem = 100000, EKHOEGTOsszeg = 15001, TeljesReszMunkValtasJarulekAranyElsoIdoszak = 0.4m });
+            Adatbazis.DB.SaveDB();
+            Globalis.AktualisSzamfejtesiDatum = new System.DateTime(2018, 3, 1);
+
+            XElement[] ny = Menu("08");
+
+            Assert.Equal("1808M", ny[1].Element(N + "nyomtatvanyinformacio").Element(N + "nyomtatvanyazonosito").Value);
+            Assert.Equal(new[] { "20180301", "20180313" }, new[] { Mezo(ny[1], "biztositas_tol_fejlec10"), Mezo(ny[1], "biztositas_tol_fejlec10", 2) });
+            Assert.Equal(new[] { "40000", "6000" }, new[] { Mezo(ny[1], "EKHO_EGT_jovedelem"), Mezo(ny[1], "EKHO_EGT_osszeg") });
+            Assert.Equal(new[] { "60000", "9001" }, new[] { Mezo(ny[1], "EKHO_EGT_jovedelem", 2), Mezo(ny[1], "EKHO_EGT_osszeg", 2) });
+            Assert.Equal("002", Mezo(ny[1], "jogviszony_sorszam10", 2));
+        }
+
+        [Theory]
+        [InlineData("K37")]
+        [InlineData("K110")]
+        [InlineData("08")]
+        public void UresSzemelylistaEgyHiba(string bejegyzes)
         {
             Alapadatok().SZEMELY.VALLAL.SZEMELY.Clear();
             Adatbazis.DB.SaveDB();
 
-            Assert.Null(Menu("K37"));
+            Assert.Null(Menu(bejegyzes));
             Assert.Equal("Nincsenek dolgozók a kiválasztott halmazban!", MsgBox.Uzenetek.Last());
         }
     }
