@@ -128,7 +128,7 @@ namespace Ber
                 // Joins street, type and house number, then "/building", " stairway", "
                 // floor/door". Example: floor 2 and door 5 give "2/5", while door 5 alone gives "
                 // 5".
-                szem["fiz_cim_tobbi"].Value = (szemely.KOZTNEV + " " + szemely.KOZTER + " " + szemely.HAZSZAM + (szemely.EPULET == "" ? "" : "/" + szemely.EPULET) + (szemely.LEPCSO == "" ? "" : " " + szemely.LEPCSO) + (szemely.EMELET == "" ? " " : " " + szemely.EMELET) + ((szemely.EMELET != "" && szemely.AJTO != "") ? "/" : "") + ((szemely.EMELET == "" && szemely.AJTO != "") ? " " : "") + ((szemely.AJTO == "") ? "" : szemely.AJTO)).Trim();
+                szem["fiz_cim_tobbi"].Value = (szemely.KOZTNEV + " " + szemely.KOZTER + " " + szemely.HAZSZAM + (szemely.EPULET == "" ? "" : "/" + szemely.EPULET) + (szemely.LEPCSO == "" ? "" : " " + szemely.LEPCSO) + (szemely.EMELET == "" ? "" : " " + szemely.EMELET) + ((szemely.EMELET != "" && szemely.AJTO != "") ? "/" : "") + ((szemely.EMELET == "" && szemely.AJTO != "") ? " " : "") + ((szemely.AJTO == "") ? "" : szemely.AJTO)).Trim();
             }
             szem["alarias_helyseg"].Value = szemely.HELYSEG;
             szem["alarias_datum"].Value = datumforma(Globalis.AktualisSzamfejtesiDatum, false);

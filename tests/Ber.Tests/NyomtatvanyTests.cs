@@ -96,6 +96,7 @@ namespace Ber.Tests
         public void Bevallas53CLapBbolEs4bolEltartottakLaponkent()
         {
             SZEMELY sz = Alapadatok().SZEMELY;
+            sz.KOZTNEV = "Fő"; sz.KOZTER = "utca"; sz.HAZSZAM = "1"; sz.AJTO = "5";
             foreach (var a in new[] { ("18-D", 1000000m), ("45-B", 20000m), ("165-D", 7000m), ("65-B", 100000m), ("610-B", 1m) })
                 sz.SZJAAdatlapAdat.Add(new SZJAAdatlapAdat { Cimke = a.Item1, SzamErtek = a.Item2 });
             for (int i = 1; i <= 4; i++)
@@ -114,6 +115,7 @@ namespace Ber.Tests
             Assert.Equal("840000004", Mezo(ny, "152_adoazon", 2));
             Assert.Equal("2", Mezo(ny, "03_lapszám", 2));
             Assert.Null(Mezo(ny, "153_adoazon", 2));
+            Assert.Equal("Fő utca 1 5", Mezo(ny, "fiz_cim_tobbi"));
         }
 
         [Fact]
