@@ -1,19 +1,9 @@
 using ClassExtensions;
 using log4net;
-using log4net.Repository.Hierarchy;
-using Microsoft.Win32.TaskScheduler;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.Entity;
-using System.Data.Entity.ModelConfiguration.Conventions;
-using System.Data.Odbc;
-using System.Data.OleDb;
 using System.Linq;
-using System.Management;
 using System.Reflection;
-using System.Windows.Forms;
-using System.Xml.Linq;
 
 
 namespace Ber
@@ -138,7 +128,7 @@ namespace Ber
                 // Joins street, type and house number, then "/building", " stairway", "
                 // floor/door". Example: floor 2 and door 5 give "2/5", while door 5 alone gives "
                 // 5".
-                szem["fiz_cim_tobbi"].Value = (szemely.KOZTNEV + " " + szemely.KOZTER + " " + szemely.HAZSZAM + (szemely.EPULET == "" ? "" : "/" + szemely.EPULET) + (szemely.LEPCSO == "" ? "" : " " + szemely.LEPCSO) + (szemely.EMELET == "" ? " " : " " + szemely.EMELET) + ((szemely.EMELET != "" && szemely.AJTO != "") ? "/" : "") + ((szemely.EMELET == "" && szemely.AJTO != "") ? " " : "") + ((szemely.AJTO == "") ? "" : szemely.AJTO)).Trim();
+                szem["fiz_cim_tobbi"].Value = (szemely.KOZTNEV + " " + szemely.KOZTER + " " + szemely.HAZSZAM + (szemely.EPULET == "" ? "" : "/" + szemely.EPULET) + (szemely.LEPCSO == "" ? "" : " " + szemely.LEPCSO) + (szemely.EMELET == "" ? "" : " " + szemely.EMELET) + ((szemely.EMELET != "" && szemely.AJTO != "") ? "/" : "") + ((szemely.EMELET == "" && szemely.AJTO != "") ? " " : "") + ((szemely.AJTO == "") ? "" : szemely.AJTO)).Trim();
             }
             szem["alarias_helyseg"].Value = szemely.HELYSEG;
             szem["alarias_datum"].Value = datumforma(Globalis.AktualisSzamfejtesiDatum, false);
