@@ -4,13 +4,12 @@ namespace Ber
     {
         /// <summary>
         /// Számfejtés menu: the selected employment's payroll of the payroll month (created when
-        /// there is none) in the payroll form. An employment without a kind (e.g. taken over from
-        /// the DOS program's employee table) counts as an employee.
+        /// there is none) in the payroll form.
         /// </summary>
         private void SzamfejtesMegnyitasa()
         {
             JOGVISZONY j = KivalasztottJogviszony;
-            if (j == null || (!string.IsNullOrEmpty(j.FoglalkozasJellege) && Szamfejtes.TipusJellegbol(j.FoglalkozasJellege) != Szamfejtes.Tipus.Alkalmazott))
+            if (j == null || Szamfejtes.TipusJellegbol(j.FoglalkozasJellege) != Szamfejtes.Tipus.Alkalmazott)
             {
                 MsgBox.Hiba("Válasszon ki egy alkalmazotti jogviszonyt!", "Számfejtés");
                 return;

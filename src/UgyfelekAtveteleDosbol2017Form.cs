@@ -7,7 +7,7 @@ using System.Data;
 
 namespace Ber
 {
-    public partial class UgyfelekAtveteleDosbol2017Form : OsForm
+    public partial class UgyfelekAtveteleDosbol2017Form : UgyfelekAtveteleDosbolForm
     {
         private void TP_AllaskerJarAdatokAtvetele(JOGVISZONY jogviszony, String SZEMSZAM)
         {

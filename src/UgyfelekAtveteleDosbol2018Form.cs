@@ -7,7 +7,7 @@ using ClassExtensions;
 
 namespace Ber
 {
-    public partial class UgyfelekAtveteleDosbol2018Form : OsForm
+    public partial class UgyfelekAtveteleDosbol2018Form : UgyfelekAtveteleDosbolForm
     {
         private void TP_AllaskerJarAdatokAtvetele(JOGVISZONY jogviszony, string SZEMSZAM)
         {

@@ -11,7 +11,7 @@ namespace Ber.Tests
     public class ImportTests : TesztAdatMappa
     {
         private readonly string dos;
-        private static readonly string Dolgozo = "SZEMSZAM,VEZNEV,UTONEV,ADOAZON,SZULIDO,BELEPES,ALAPSZAB,MAGZAT1,VARAND1K,VARAND1V,MAGZAT2,VARAND2K,VARAND2V,NOCSALK,"
+        private static readonly string Dolgozo = "SZEMSZAM,VEZNEV,UTONEV,ADOAZON,SZULIDO,BELEPES,ALAPSZAB,FOGJEL,HAVIBER,HETIMIDO,MAGZAT1,VARAND1K,VARAND1V,MAGZAT2,VARAND2K,VARAND2V,NOCSALK,"
             + string.Join(",", new[] { "CSJKNEM", "GYERKAT", "GYERKJV" }.SelectMany(c => Enumerable.Range(1, 12).Select(i => c + i.ToString("D2"))));
         private static readonly string Eltartott = "SZEMSZAM,VEZNEV,UTONEV,ADOAZON,SZULIDO," + string.Join(",", Enumerable.Range(1, 12).Select(i => "ELTKOD" + i.ToString("D2")));
         private static readonly string Kodok = string.Join(";", Enumerable.Range(1, 12).Select(i => "ELTKOD" + i.ToString("D2") + "=" + (i < 7 ? 1 : 2)));
@@ -44,7 +44,7 @@ namespace Ber.Tests
             Globalis.AktualisSzamfejtesiDatum = new DateTime(2019, 1, 1);
             DbfIro.Ir(dos, "VALLTB18", "VNEV,ADOSZAM,ELTVALTDAT,ELTNYILDAT", "VNEV=Minta DOS Kft.;ELTVALTDAT=20180115");
             DbfIro.Ir(dos, "DOLGTB18", Dolgozo,
-                "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Anna;ADOAZON=8412345678;BELEPES=20180701;ALAPSZAB=20;CSJKNEM05=N;GYERKAT03=10000;GYERKJV03=X;GYERKAT04=5000",
+                "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Anna;ADOAZON=8412345678;BELEPES=20180701;ALAPSZAB=20;FOGJEL=2;HAVIBER=300000;HETIMIDO=40;CSJKNEM05=N;GYERKAT03=10000;GYERKJV03=X;GYERKAT04=5000",
                 "SZEMSZAM=2;VEZNEV=Nagy;UTONEV=Béla;ADOAZON=8498765432;BELEPES=20100101;ALAPSZAB=21;NOCSALK=N");
             DbfIro.Ir(dos, "ELTTB18", Eltartott, "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Bence;" + Kodok, "SZEMSZAM=2;VEZNEV=Nagy;UTONEV=Cili;" + Kodok);
             DbfIro.Ir(dos, "ALKTB18", "SZEMSZAM,HONAP,EBALAP,NEMREND1,NEMREND2,NEMREND3,NEMREND4,NEMREND5,NEMREND6,EUJARP,EUJARM,TAVOL,LEVONAS,KIFIZ,EZREGI",
@@ -71,6 +71,7 @@ namespace Ber.Tests
             Assert.Equal(new DateTime(2018, 1, 15), j1.EltartottKedvNyilatDatum);
             Assert.Equal("2 1177301612345678", j1.BERFIZMOD + " " + kiss.BANKSZ);
             Assert.Null(j2.BERFIZMOD);
+            Assert.Equal("2 300000 40", j1.FoglalkozasJellege + " " + j1.HAVIBER + " " + j1.HETIMIDO);
             Assert.Equal(new decimal?[] { 10, 21 }, new[] { j1.SZABELEV, j2.SZABELEV });
 
             Assert.Equal(new[] { "1:250000/50000", "2:200000/0", "4:0/0" },
