@@ -22,7 +22,8 @@ namespace Ber
         private Label nevLabel = new Label { Dock = DockStyle.Top, Height = 28, Font = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Bold) };
         private GroupBoxControl BerpotlekGroupBox = new GroupBoxControl { Text = "Bérpótlékok (F1: lista, Ctrl+T: törlés)", Width = 520, Height = 260 },
             EgyebJutGroupBox = new GroupBoxControl { Text = "Egyéb juttatások (F1: lista, Ctrl+T: törlés)", Width = 520, Height = 260 };
-        private DataGridView BerpotlekDataGridView = new DataGridView { Dock = DockStyle.Fill },
+        private DataGridViewEx BerpotlekDataGridView = new DataGridViewEx { Dock = DockStyle.Fill };
+        private DataGridView
             EgyebJutDataGridView = new DataGridView { Dock = DockStyle.Fill };
         private Button BerpotlekTorlesButton = new Button { Text = "Törlés", Dock = DockStyle.Bottom },
             EgyJutTorlesButton = new Button { Text = "Törlés", Dock = DockStyle.Bottom },
@@ -382,7 +383,7 @@ namespace Ber
             foglModListaControl.Validating += foglModListaControl_Validating;
             BerpotlekDataGridView.RowValidated += BerpotlekDataGridView_RowValidated;
             BerpotlekDataGridView.DataError += BerpotlekDataGridView_DataError;
-            BerpotlekDataGridView.CellValueChanged += (s, e) =>
+            BerpotlekDataGridView.CellEndEdit += (s, e) =>
             {
                 if (e.RowIndex >= 0 && BerpotlekDataGridView.Columns[e.ColumnIndex].Name == "PNEV")
                     BerpotlekDataGridView.Rows[e.RowIndex].Cells["PKOD"].Value = BerpotlekDataGridView.Rows[e.RowIndex].Cells["PNEV"].Value;

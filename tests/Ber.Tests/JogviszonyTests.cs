@@ -50,6 +50,8 @@ namespace Ber.Tests
         public void MegseVisszaallitjaAMentettErtekeket()
         {
             JOGVISZONY j = Alapadatok();
+            Adatbazis.DB.DbForintBer.AddObject(new POTLEK { POTAZON = 1, POTNEV = "Műszakpótlék" });
+            Adatbazis.DB.SaveDB();
             using (JogviszonyTorzsForm f = Megnyit(j))
             {
                 DataGridView g = Mezo<DataGridView>(f, "BerpotlekDataGridView");
