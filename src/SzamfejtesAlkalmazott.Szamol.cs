@@ -25,6 +25,7 @@ namespace Ber
             sz = new SZAMFEJT
             {
                 AKTUALIS = true, HOKOZI = false, IDOSZAK = honapEleje.Month,
+                NevTitulus = j.SZEMELY.TITULUS, NevVezeteknev = j.SZEMELY.VEZNEV, NevUtonev = j.SZEMELY.UTONEV,
                 SzamfejtesKezdet = Segedeszkoz.Kesobbi(honapEleje, j.BELEPES ?? honapEleje), SzamfejtesVeg = Segedeszkoz.Korabbi(honapVege, j.KILEPES ?? honapVege),
                 Belepes = j.BELEPES ?? honapEleje, Kilepes = j.KILEPES, SzuletesiIdo = j.SZEMELY.SZULIDO ?? DateTime.MinValue,
                 FOGJEL = j.FoglalkozasJellege, FOGMOD = j.FOGMOD, HaviBer = j.HAVIBER ?? 0, HetiMunkaido = j.HETIMIDO,
@@ -42,6 +43,8 @@ namespace Ber
                 SzabadValZonaKedv = j.SzabadValZonaKedv == true, SzabadValZonaKedvDatumtol = j.SzabadValZonaKedvDatumtol,
                 KutatokUtaniKedv = j.KutatokUtaniKedv == true, KutatokUtaniKedvDatumtol = j.KutatokUtaniKedvDatumtol,
                 DoktorjeloltUtaniKedv = j.DoktorjeloltUtaniKedv == true, DoktorjeloltUtaniKedvDatumtol = j.DoktorjeloltUtaniKedvDatumtol,
+                UtolsoMunkanap = j.UTMUNKNAP, AlkMinNyugdijKod = j.SZEMELY.NYUGDKOD, EgyszKotelezoenFizBer = j.EgyszKotelezoenFizBer, EKHOsKozteherTeljesites = j.EKHOsKozteherTeljesites,
+                JarHazasKedvezmeny = j.JarHazasKedvezmeny, HazasKedvKezdete = j.HazasKedvKezdete, HazasKedvVege = j.HazasKedvVege, HazasKedvMaxOsszeg = j.HazasKedvMaxOsszeg,
                 ReszmunkaidosKedv = j.RESZMUNKKEDV == true, ReszmunkaidosKedvDatumtol = j.RESZMUNKDATE, FEOR9VEletkoerAlapjanTiltas = j.FEOR9VEletkoerAlapjanTiltas == true,
             };
             if (sz.SzamfejtesKezdet > sz.SzamfejtesVeg)
