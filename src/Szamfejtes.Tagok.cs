@@ -157,11 +157,12 @@ namespace Ber
 
         /// <summary>
         /// The monthly ceiling of the family tax allowance of the payroll (2018): per beneficiary
-        /// dependent 10000 Ft for one, 17500 Ft for two, 33000 Ft for three or more.
+        /// dependent 10000 Ft for one, 17500 Ft for two, 33000 Ft for three or more. The dependants
+        /// are the employment's dependants of the payroll's month whose type counts.
         /// </summary>
         public static void CsaladiKedvezmenyMaximuma(out decimal max, SZAMFEJT sz)
         {
-            int n = sz.KedvezmenyezettEltartottakSzama;
+            int n = sz.JOGVISZONY.JOGEltartott.Count(e => e.Honap == sz.IDOSZAK && e.Tipus != Allando.EltartottTipus.NemSzamit0);
             max = n * (n == 0 ? 0 : n == 1 ? 10000m : n == 2 ? 17500m : 33000m);
         }
     }

@@ -110,7 +110,6 @@ namespace Ber
         public decimal? ElozolegIgenybeNemVettEltartottKedv { get; set; }
         public decimal? ElozolegIgenybeNemVettHazasKedv { get; set; }
         public bool FelhalmozottCsaladiEsHazasKedvIgenybeveszi { get; set; }
-        public int KedvezmenyezettEltartottakSzama { get; set; }
         public decimal LedolgozottOrakSzama { get; set; }
         public decimal? KeziLedolgozottOrakSzama { get; set; }
         public decimal LedolgozottNapokSzama { get; set; }

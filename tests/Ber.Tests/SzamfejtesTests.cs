@@ -49,6 +49,19 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void CsaladiKedvezmenyAHonapEltartottjaiSzerint()
+        {
+            JOGVISZONY j = Alkalmazott();
+            j.JOGEltartott.Add(new JOGEltartott { Honap = 3, Tipus = "1" });
+            j.JOGEltartott.Add(new JOGEltartott { Honap = 3, Tipus = Allando.EltartottTipus.NemSzamit0 });
+            j.JOGEltartott.Add(new JOGEltartott { Honap = 4, Tipus = "1" });
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            Assert.Equal(10000m, sz.CsaladiKedvezmeny);
+            Assert.Equal(35000m, sz.SZJAOsszeg);
+            Assert.Equal(209500m, sz.KifizetedoOsszeg);
+        }
+
+        [Fact]
         public void KeziAlapberFelulirjaASzamitottat()
         {
             SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(Alkalmazott(), Marcius);
