@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ber.CustomControls;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -23,7 +24,8 @@ namespace Ber
         private GroupBoxControl BerpotlekGroupBox = new GroupBoxControl { Text = "Bérpótlékok (F1: lista, Ctrl+T: törlés)", Width = 520, Height = 260 },
             EgyebJutGroupBox = new GroupBoxControl { Text = "Egyéb juttatások (F1: lista, Ctrl+T: törlés)", Width = 520, Height = 260 };
         private DataGridViewEx BerpotlekDataGridView = new DataGridViewEx { Dock = DockStyle.Fill };
-        private DataGridView
+        private DataGridView HuzamosTavolletDataGridView, LevDataGridView, TBellatasokDataGridView, ElozoHaviBerDataGridView,
+            ElozoMunkKorDataGridView, ElozoMunkIdoDataGridView,
             EgyebJutDataGridView = new DataGridView { Dock = DockStyle.Fill };
         private Button BerpotlekTorlesButton = new Button { Text = "Törlés", Dock = DockStyle.Bottom },
             EgyJutTorlesButton = new Button { Text = "Törlés", Dock = DockStyle.Bottom },
@@ -335,6 +337,13 @@ namespace Ber
             EgyebJutGroupBox.Controls.Add(EgyJutTorlesButton);
             lap.Controls.Add(BerpotlekGroupBox);
             lap.Controls.Add(EgyebJutGroupBox);
+            lap = Lap("Távollét, levonások, előzmények");
+            HuzamosTavolletDataGridView = Racs(lap, "Huzamos távollét", "Kód", "Megnevezés", "Kezdete", "Vége");
+            LevDataGridView = Racs(lap, "Levonások", "Kód", "Megnevezés", "Összeg", "Százalék");
+            TBellatasokDataGridView = Racs(lap, "TB ellátások", "Kód", "Megnevezés", "Összeg");
+            ElozoHaviBerDataGridView = Racs(lap, "Előző évi havi járulékalapok", "Hó", "Rendszeres", "Nem rendszeres");
+            ElozoMunkKorDataGridView = Racs(lap, "Előző munkakörök (FEOR)", "Érvényes", "FEOR");
+            ElozoMunkIdoDataGridView = Racs(lap, "Előző heti munkaidők", "Érvényes", "Heti munkaidő");
             BerpotlekDataGridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "PKOD", HeaderText = "Kód", ReadOnly = true, Width = 50 });
             BerpotlekDataGridView.Columns.Add(new DataGridViewComboBoxColumn { Name = "PNEV", HeaderText = "Bérpótlék", Width = 250, ValueMember = "POTAZON", DisplayMember = "POTNEV" });
             BerpotlekDataGridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "MERTEK", HeaderText = "Mérték", ValueType = typeof(decimal) });
@@ -479,14 +488,56 @@ namespace Ber
                     Adatbazis.DB.DbForintBer.EGYEBJUT.FirstOrDefault(e => e.EGYEBAZ == j.EGYEBAZ)?.EGYEBNEV)].Tag = j;
         }
 
-        // The long absences, deductions, social security benefits and the previous employer's data
-        // are not in the store (no entity holds them), so their grids have nothing to show.
-        private void HuzamosTavolletDataGridBetoltese() { }
-        private void LevGridBetoltese() { }
-        private void TBellatasokGridBetoltese() { }
-        private void ElozoHaviBerDataGridBetoltese() { }
-        private void ElozoMunkKorDataGridBetoltese() { }
-        private void ElozoMunkIdoDataGridBetoltese() { }
+        private void HuzamosTavolletDataGridBetoltese()
+        {
+            Betolt(HuzamosTavolletDataGridView, jogviszony.HuzamosTavollet.OrderBy(h => h.DATUMTOL).Select(h => new object[] { h.TAVOKAZ,
+                Adatbazis.DB.DbForintBer.TAVOK.FirstOrDefault(t => t.TAVOKAZ == h.TAVOKAZ)?.NEV, h.DATUMTOL.toStringSpecHu(), h.DATUMIG.toStringSpecHu() }));
+        }
+
+        private void LevGridBetoltese()
+        {
+            Betolt(LevDataGridView, jogviszony.JOGLEVON.OrderBy(l => l.Sorrend).Select(l => new object[] { l.LEVAZON, l.Levonas?.LEVNEV, l.LEVFT, l.LEVSZAZ }));
+        }
+
+        private void TBellatasokGridBetoltese()
+        {
+            Betolt(TBellatasokDataGridView, jogviszony.JOGTBELL.OrderBy(t => t.JOGTBELLAZ).Select(t => new object[] { t.ELLAZON, t.TBELLATAS?.ELLNEV, t.ELLATAS }));
+        }
+
+        /// <summary>The previous year's monthly contribution bases.</summary>
+        private void ElozoHaviBerDataGridBetoltese()
+        {
+            Betolt(ElozoHaviBerDataGridView, jogviszony.EGBiztJarulekElozoEv.OrderBy(e => e.Ho).Select(e => new object[] { e.Ho, e.RendszeresJarulekAlap, e.NemRendszeresJarulekAlap }));
+        }
+
+        private void ElozoMunkKorDataGridBetoltese()
+        {
+            Betolt(ElozoMunkKorDataGridView, jogviszony.EMUNKAKOR.OrderBy(m => m.MEDDIG).Select(m => new object[] { ((DateTime?)m.MEDDIG).toStringSpecHu(), m.FEORSZAM }));
+        }
+
+        private void ElozoMunkIdoDataGridBetoltese()
+        {
+            Betolt(ElozoMunkIdoDataGridView, jogviszony.JOGMUNKAIDO.OrderBy(m => m.Datumig).Select(m => new object[] { ((DateTime?)m.Datumig).toStringSpecHu(), m.HETIMIDO }));
+        }
+
+        private static void Betolt(DataGridView racs, IEnumerable<object[]> sorok)
+        {
+            racs.Rows.Clear();
+            foreach (object[] sor in sorok)
+                racs.Rows.Add(sor);
+        }
+
+        /// <summary>A read-only grid in its frame on the page.</summary>
+        private static DataGridView Racs(FlowLayoutPanel lap, string cim, params string[] oszlopok)
+        {
+            var racs = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
+            foreach (string o in oszlopok)
+                racs.Columns.Add(o, o);
+            var keret = new GroupBox { Text = cim, Width = 440, Height = 160 };
+            keret.Controls.Add(racs);
+            lap.Controls.Add(keret);
+            return racs;
+        }
 
         private void OkButton_Click(object sender, EventArgs e)
         {
