@@ -10,15 +10,6 @@ namespace Ber
     /// <summary>The Kimutatások menu: each report first asks its options, then shows its rows.</summary>
     public partial class FoForm
     {
-        private void KimutatasokMenu()
-        {
-            var m = new ToolStripMenuItem("Kimutatások");
-            m.DropDownItems.Add("Járulékigazolás...", null, (s, e) => JarulekIgazolasParbeszed());
-            m.DropDownItems.Add("Levonások kimutatása...", null, (s, e) => KimutatasParbeszed(true));
-            m.DropDownItems.Add("Nem rendszeres jövedelmek kimutatása...", null, (s, e) => KimutatasParbeszed(false));
-            menu.Items.Add(m);
-        }
-
         /// <summary>The certificate's options: the ticked employments, or all of a kind; per cost centre.</summary>
         private void JarulekIgazolasParbeszed()
         {

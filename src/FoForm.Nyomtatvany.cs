@@ -7,18 +7,6 @@ namespace Ber
 {
     public partial class FoForm
     {
-        /// <summary>The Nyomtatványok menu: each entry writes its form-exchange XML into export/.</summary>
-        private void NyomtatvanyMenuLetrehozasa()
-        {
-            ToolStripMenuItem m = new ToolStripMenuItem("Nyomtatványok");
-            m.DropDownItems.Add("53 - a kiválasztott személy", null, (s, e) => SzemelyNyomtatvany("53", sz => new Nyomtatvany53(sz)));
-            m.DropDownItems.Add("BEVTERVK - a kiválasztott személy", null, (s, e) => SzemelyNyomtatvany("BEVTERVK", sz => new NyomtatvanyBEVTERVK(sz)));
-            m.DropDownItems.Add("K110 - a vállalat személyei", null, (s, e) => NyomtatvanyKeszit(new NyomtatvanyK110(VallalatSzemelyei(), Helyesbites()), "K110", ""));
-            m.DropDownItems.Add("K37 - a vállalat személyei", null, (s, e) => NyomtatvanyKeszit(new NyomtatvanyK37(VallalatSzemelyei(), Helyesbites()), "K37", ""));
-            m.DropDownItems.Add("08 - a vállalat személyei, számfejtési hónap", null, (s, e) => NyomtatvanyKeszit(new Nyomtatvany08(VallalatSzemelyei(), Globalis.AktualisSzamfejtesiDatum.Month), "08", ""));
-            menu.Items.Add(m);
-        }
-
         private List<SZEMELY> VallalatSzemelyei()
         {
             return Adatbazis.DB.vallalat?.SZEMELY.ToList() ?? new List<SZEMELY>();

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ber.Bank.Atutalas;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Ber.Tests")]
-
 namespace Ber
 {
     /// <summary>The Utalás menu: the bank transfer files of the payroll month.</summary>

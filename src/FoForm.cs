@@ -67,23 +67,33 @@ namespace Ber
         /// <summary>The menu: one entry per job.</summary>
         private void MenukLetrehozasa()
         {
+            var adatok = new ToolStripMenuItem("Adatok");
+            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
+            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
+            menu.Items.Add(adatok);
             var jogviszonyMenu = new ToolStripMenuItem("Jogviszony");
             jogviszonyMenu.DropDownItems.Add("Kiválasztott jogviszony adatai", null, (s, e) => JogviszonyTorzsMegnyitasa(false));
             jogviszonyMenu.DropDownItems.Add("Új jogviszony a kiválasztott személynek", null, (s, e) => JogviszonyTorzsMegnyitasa(true));
             menu.Items.Add(jogviszonyMenu);
             menu.Items.Add("Számfejtés", null, (s, e) => SzamfejtesMegnyitasa());
-            NyomtatvanyMenuLetrehozasa();
-            var adatok = new ToolStripMenuItem("Adatok");
-            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2017. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2017Form()));
-            adatok.DropDownItems.Add("Ügyfél átvétele DOS-ból (2018. évi adatok)", null, (s, e) => DosAtvetel(new UgyfelekAtveteleDosbol2018Form()));
-            menu.Items.Add(adatok);
-            KimutatasokMenu();
             var utalas = new ToolStripMenuItem("Utalás");
             utalas.DropDownItems.Add("Citibank", null, (s, e) => Citibank());
             utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());
             utalas.DropDownItems.Add("Electra/CS...", null, (s, e) => ElectraCS());
             menu.Items.Add(utalas);
-            menu.Items.Add(new ToolStripMenuItem("Törzskarton", null, (s, e) => TorzskartonKeszites()));
+            var kimutatasok = new ToolStripMenuItem("Kimutatások");
+            kimutatasok.DropDownItems.Add("Járulékigazolás...", null, (s, e) => JarulekIgazolasParbeszed());
+            kimutatasok.DropDownItems.Add("Levonások kimutatása...", null, (s, e) => KimutatasParbeszed(true));
+            kimutatasok.DropDownItems.Add("Nem rendszeres jövedelmek kimutatása...", null, (s, e) => KimutatasParbeszed(false));
+            menu.Items.Add(kimutatasok);
+            var nyomtatvanyok = new ToolStripMenuItem("Nyomtatványok");
+            nyomtatvanyok.DropDownItems.Add("53 - a kiválasztott személy", null, (s, e) => SzemelyNyomtatvany("53", sz => new Nyomtatvany53(sz)));
+            nyomtatvanyok.DropDownItems.Add("BEVTERVK - a kiválasztott személy", null, (s, e) => SzemelyNyomtatvany("BEVTERVK", sz => new NyomtatvanyBEVTERVK(sz)));
+            nyomtatvanyok.DropDownItems.Add("K110 - a vállalat személyei", null, (s, e) => NyomtatvanyKeszit(new NyomtatvanyK110(VallalatSzemelyei(), Helyesbites()), "K110", ""));
+            nyomtatvanyok.DropDownItems.Add("K37 - a vállalat személyei", null, (s, e) => NyomtatvanyKeszit(new NyomtatvanyK37(VallalatSzemelyei(), Helyesbites()), "K37", ""));
+            nyomtatvanyok.DropDownItems.Add("08 - a vállalat személyei, számfejtési hónap", null, (s, e) => NyomtatvanyKeszit(new Nyomtatvany08(VallalatSzemelyei(), Globalis.AktualisSzamfejtesiDatum.Month), "08", ""));
+            menu.Items.Add(nyomtatvanyok);
+            menu.Items.Add("Törzskarton", null, (s, e) => TorzskartonKeszites());
         }
 
         private class VallalatElem

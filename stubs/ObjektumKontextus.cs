@@ -300,6 +300,10 @@ namespace Adatbazis
                         sor.Enqueue(sz);
                     }
             }
+            // A foreign key changed by the program wins over the reference it had (the object
+            // context's detection of changes); new parents have no key yet and are left alone.
+            foreach (Entitas e in taroltak.ToList())
+                HivatkozasokKulcsbol(e);
             foreach (Entitas e in taroltak)
             {
                 PropertyInfo k = Metaadat.Of(e.GetType()).Kulcs;
