@@ -134,7 +134,7 @@ namespace Ber
         private void UgyfelAtvetele(string vazon)
         {
             // Every table is read before anything is created, so a missing one leaves the store as it was.
-            DataRow ceg = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select VNEV,ADOSZAM,ELTVALTDAT,ELTNYILDAT FROM VALLTB" + ev).Rows[0];
+            DataRow ceg = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT FROM VALLTB" + ev).Rows[0];
             DataTable dolgozok = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM DOLGTB" + ev);
             DataTable eltartottak = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM ELTTB" + ev);
             string levonasKod = AtutalLevonasKodTextBox.Text.Trim();
@@ -142,7 +142,7 @@ namespace Ber
             eltartottNyilatkozatValtozasDatum = KonvertalDatum(ceg["ELTVALTDAT"].ToString(), "ELTVALTDAT") ?? DateTime.MinValue;
             eltartottNyilatkozatNyilatkozatDatum = KonvertalDatum(ceg["ELTNYILDAT"].ToString(), "ELTNYILDAT") ?? DateTime.MinValue;
 
-            VALLAL vallalat = new VALLAL { VAzon = vazon, VNEV = ceg["VNEV"].ToString(), ADOSZAM = ceg["ADOSZAM"].ToString() };
+            VALLAL vallalat = new VALLAL { VAzon = vazon, VNEV = ceg["VNEV"].ToString(), ADOSZAM = ceg["ADOSZAM"].ToString(), BANKSZ = ceg["BANKSZ"].ToString() };
             DB.DbForintBer.AddObject(vallalat);
             var kodok = new Dictionary<ELTARTOTT, string[]>();
             var jogviszonyok = new List<KeyValuePair<DataRow, JOGVISZONY>>();

@@ -42,7 +42,7 @@ namespace Ber.Tests
         public void Atvetel2018KetDolgozoval()
         {
             Globalis.AktualisSzamfejtesiDatum = new DateTime(2019, 1, 1);
-            DbfIro.Ir(dos, "VALLTB18", "VNEV,ADOSZAM,ELTVALTDAT,ELTNYILDAT", "VNEV=Minta DOS Kft.;ELTVALTDAT=20180115");
+            DbfIro.Ir(dos, "VALLTB18", "VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT", "VNEV=Minta DOS Kft.;BANKSZ=1040000712345678;ELTVALTDAT=20180115");
             DbfIro.Ir(dos, "DOLGTB18", Dolgozo,
                 "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Anna;ADOAZON=8412345678;BELEPES=20180701;ALAPSZAB=20;FOGJEL=2;HAVIBER=300000;HETIMIDO=40;CSJKNEM05=N;GYERKAT03=10000;GYERKJV03=X;GYERKAT04=5000",
                 "SZEMSZAM=2;VEZNEV=Nagy;UTONEV=Béla;ADOAZON=8498765432;BELEPES=20100101;ALAPSZAB=21;NOCSALK=N");
@@ -65,7 +65,7 @@ namespace Ber.Tests
             Assert.Equal("202", Globalis.AktualisVAzon);
             Adatbazis.DB.Megnyit();
             VALLAL v = Adatbazis.DB.DbForintBer.VALLAL.Single();
-            Assert.Equal("202 Minta DOS Kft.", v.VAzon + " " + v.VNEV);
+            Assert.Equal("202 Minta DOS Kft. 1040000712345678", v.VAzon + " " + v.VNEV + " " + v.BANKSZ);
             SZEMELY kiss = v.SZEMELY.Single(s => s.VEZNEV == "Kiss"), nagy = v.SZEMELY.Single(s => s.VEZNEV == "Nagy");
             JOGVISZONY j1 = kiss.JOGVISZONY.Single(), j2 = nagy.JOGVISZONY.Single();
             Assert.Equal(new DateTime(2018, 1, 15), j1.EltartottKedvNyilatDatum);
@@ -95,7 +95,7 @@ namespace Ber.Tests
         public void Atvetel2017DecemberiErtekekMindenHonapra()
         {
             Globalis.AktualisSzamfejtesiDatum = new DateTime(2018, 1, 1);
-            DbfIro.Ir(dos, "VALLTB17", "VNEV,ADOSZAM,ELTVALTDAT,ELTNYILDAT", "VNEV=Régi Bt.");
+            DbfIro.Ir(dos, "VALLTB17", "VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT", "VNEV=Régi Bt.");
             DbfIro.Ir(dos, "DOLGTB17", Dolgozo, "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Anna;GYERKAT01=3000;GYERKAT12=7000;CSJKNEM12=N");
             DbfIro.Ir(dos, "ELTTB17", Eltartott, "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Bence;" + Kodok);
 
@@ -110,7 +110,7 @@ namespace Ber.Tests
         [Fact]
         public void AtvetelElutasitva()
         {
-            DbfIro.Ir(dos, "VALLTB18", "VNEV,ADOSZAM,ELTVALTDAT,ELTNYILDAT", "VNEV=Minta DOS Kft.");
+            DbfIro.Ir(dos, "VALLTB18", "VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT", "VNEV=Minta DOS Kft.");
             using (var f = new UgyfelekAtveteleDosbol2018Form())
             {
                 // A zero company id is refused by the form's check.
