@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using ClassExtensions;
 using Adatbazis;
 using Microsoft.Reporting.WinForms;
 
