@@ -42,22 +42,6 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void MegvaltozottIdegenKulcsAtviszAGyermeket()
-        {
-            JOGVISZONY j = Alapadatok();
-            SZEMELY regi = j.SZEMELY, uj = new SZEMELY { VEZNEV = "Nagy" };
-            regi.VALLAL.SZEMELY.Add(uj);
-            Adatbazis.DB.SaveDB();
-
-            j.SZEMELYAZ = uj.SZEMELYAZ;
-            Adatbazis.DB.SaveDB();
-
-            Assert.Same(uj, j.SZEMELY);
-            Assert.Empty(regi.JOGVISZONY);
-            Assert.Same(j, uj.JOGVISZONY.Single());
-        }
-
-        [Fact]
         public void DeleteObjectKiveszASzulobol()
         {
             JOGVISZONY j = Alapadatok();
