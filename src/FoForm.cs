@@ -75,7 +75,10 @@ namespace Ber
             jogviszonyMenu.DropDownItems.Add("Kiválasztott jogviszony adatai", null, (s, e) => JogviszonyTorzsMegnyitasa(false));
             jogviszonyMenu.DropDownItems.Add("Új jogviszony a kiválasztott személynek", null, (s, e) => JogviszonyTorzsMegnyitasa(true));
             menu.Items.Add(jogviszonyMenu);
-            menu.Items.Add("Számfejtés", null, (s, e) => SzamfejtesMegnyitasa());
+            var szamfejtesMenu = new ToolStripMenuItem("Számfejtés");
+            szamfejtesMenu.DropDownItems.Add("A kiválasztott jogviszony havi számfejtése", null, (s, e) => SzamfejtesMegnyitasa(false));
+            szamfejtesMenu.DropDownItems.Add("Bérelőleg (hóközi számfejtés) a kiválasztott jogviszonynak", null, (s, e) => SzamfejtesMegnyitasa(true));
+            menu.Items.Add(szamfejtesMenu);
             var utalas = new ToolStripMenuItem("Utalás");
             utalas.DropDownItems.Add("Citibank", null, (s, e) => Citibank());
             utalas.DropDownItems.Add("Commerzbank", null, (s, e) => Commerzbank());

@@ -12,19 +12,21 @@ namespace Ber
         }
 
         /// <summary>
-        /// The employment's current monthly payroll for the month of honapEleje. When there is none it
-        /// is created with the employment's and person's settings, the month's wage advances are
-        /// taken over, it is calculated and saved. Null when the employment does not run that month.
+        /// The employment's current monthly payroll (with hokozi, its mid-month wage advance) for the
+        /// month of honapEleje. When there is none it is created with the employment's and person's
+        /// settings, the month's wage advances are taken over, it is calculated and saved. Null when
+        /// the employment does not run that month.
         /// </summary>
-        public static SZAMFEJT AktualisSzamfejtes(JOGVISZONY j, DateTime honapEleje)
+        public static SZAMFEJT AktualisSzamfejtes(JOGVISZONY j, DateTime honapEleje, bool hokozi = false)
         {
-            SZAMFEJT sz = j.SZAMFEJT.FirstOrDefault(s => s.AKTUALIS == true && !s.HOKOZI && s.IDOSZAK == honapEleje.Month && s.SzamfejtesKezdet.Year == honapEleje.Year);
+            SZAMFEJT sz = j.SZAMFEJT.FirstOrDefault(s => s.AKTUALIS == true && s.HOKOZI == hokozi && s.IDOSZAK == honapEleje.Month && s.SzamfejtesKezdet.Year == honapEleje.Year);
             if (sz != null)
                 return sz;
             DateTime honapVege = honapEleje.AddMonths(1).AddDays(-1);
             sz = new SZAMFEJT
             {
-                AKTUALIS = true, HOKOZI = false, IDOSZAK = honapEleje.Month,
+                AKTUALIS = true, HOKOZI = hokozi, IDOSZAK = honapEleje.Month,
+                BerelolegLevonasAzonosito = hokozi ? Properties.Settings.Default.UtolsoBerelolegLevonasJogcimAzon : (int?)null,
                 NevTitulus = j.SZEMELY.TITULUS, NevVezeteknev = j.SZEMELY.VEZNEV, NevUtonev = j.SZEMELY.UTONEV,
                 SzamfejtesKezdet = Segedeszkoz.Kesobbi(honapEleje, j.BELEPES ?? honapEleje), SzamfejtesVeg = Segedeszkoz.Korabbi(honapVege, j.KILEPES ?? honapVege),
                 Belepes = j.BELEPES ?? honapEleje, Kilepes = j.KILEPES, SzuletesiIdo = j.SZEMELY.SZULIDO ?? DateTime.MinValue,

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Ber;
@@ -52,6 +53,19 @@ namespace Adatbazis
         {
             dbForintBer = new DbForintBerKontextus();
             dbForintBer.Betolt(AdatFajl);
+            // The code lists no screen maintains come with the program and fill their tables when empty.
+            if (Kodlista(dbForintBer.POTLEK, CSVReader.Potlekok) | Kodlista(dbForintBer.EGYEBJUT, CSVReader.EgyebJuttatasok)
+                | Kodlista(dbForintBer.Levonas, CSVReader.Levonasok) | Kodlista(dbForintBer.NemRend, CSVReader.NemRendszeresJovedelmek))
+                SaveDB();
+        }
+
+        private static bool Kodlista<T>(IQueryable<T> tabla, IEnumerable<T> kodok) where T : Entitas
+        {
+            if (tabla.Any())
+                return false;
+            foreach (T kod in kodok)
+                dbForintBer.AddObject(kod);
+            return true;
         }
 
         /// <summary>The current company (Globalis.AktualisVAzon).</summary>

@@ -22,6 +22,18 @@ namespace Ber
             }
         }
 
+        /// <summary>The code lists of potlek.csv, egyebjut.csv, levonas.csv and nemrend.csv, as new entities.</summary>
+        public static IEnumerable<POTLEK> Potlekok => Sorok("potlek.csv").Select(s => new POTLEK { POTAZON = int.Parse(s[0]), POTNEV = s[1] });
+
+        public static IEnumerable<EGYEBJUT> EgyebJuttatasok => Sorok("egyebjut.csv").Select(s => new EGYEBJUT { EGYEBAZ = int.Parse(s[0]), EGYEBNEV = s[1], SzamitasiMod = s[2] });
+
+        public static IEnumerable<Levonas> Levonasok => Sorok("levonas.csv").Select(s => new Levonas
+        {
+            LEVAZON = int.Parse(s[0]), LEVNEV = s[1], ADOACSOKK = s[2] == "1", KIFKORLAT = s[3] == "1", BRUNET = s[4], ADLAPSOR = s[5] == "" ? null : s[5]
+        });
+
+        public static IEnumerable<NemRend> NemRendszeresJovedelmek => Sorok("nemrend.csv").Select(s => new NemRend { NEMRAZ = int.Parse(s[0]), NEMRNEV = s[1] });
+
         private static IEnumerable<string[]> Sorok(string fajl)
         {
             using (var olvaso = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("Ber.Adatok." + fajl), Encoding.UTF8))

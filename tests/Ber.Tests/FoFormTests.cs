@@ -26,5 +26,23 @@ namespace Ber.Tests
                 Assert.Equal("Nagy Béla", sorok[1].SubItems[0].Text);
             }
         }
+
+        private static int[] Kodlistak()
+        {
+            var db = Adatbazis.DB.DbForintBer;
+            return new[] { db.POTLEK.Count(), db.EGYEBJUT.Count(), db.Levonas.Count(), db.NemRend.Count() };
+        }
+
+        [Fact]
+        public void UjAdatMappaAKodlistakatEgyszerKapjaMeg()
+        {
+            int[] fajlokbol = { CSVReader.Potlekok.Count(), CSVReader.EgyebJuttatasok.Count(), CSVReader.Levonasok.Count(), CSVReader.NemRendszeresJovedelmek.Count() };
+            Assert.DoesNotContain(0, fajlokbol);
+            Assert.Equal(fajlokbol, Kodlistak());
+            Assert.Equal("Bérelőleg", Adatbazis.DB.DbForintBer.Levonas.Single(l => l.LEVAZON == 1).LEVNEV);
+
+            Adatbazis.DB.Megnyit();
+            Assert.Equal(fajlokbol, Kodlistak());
+        }
     }
 }

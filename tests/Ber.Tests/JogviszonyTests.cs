@@ -50,8 +50,6 @@ namespace Ber.Tests
         public void MegseVisszaallitjaAMentettErtekeket()
         {
             JOGVISZONY j = Alapadatok();
-            Adatbazis.DB.DbForintBer.AddObject(new POTLEK { POTAZON = 1, POTNEV = "Műszakpótlék" });
-            Adatbazis.DB.SaveDB();
             using (JogviszonyTorzsForm f = Megnyit(j))
             {
                 DataGridView g = Mezo<DataGridView>(f, "BerpotlekDataGridView");
@@ -67,8 +65,6 @@ namespace Ber.Tests
         public void BerpotlekSorMentesEsTorles()
         {
             JOGVISZONY j = Alapadatok();
-            Adatbazis.DB.DbForintBer.AddObject(new POTLEK { POTAZON = 3, POTNEV = "Éjszakai pótlék" });
-            Adatbazis.DB.SaveDB();
             using (JogviszonyTorzsForm f = Megnyit(j))
             {
                 DataGridView g = Mezo<DataGridView>(f, "BerpotlekDataGridView");

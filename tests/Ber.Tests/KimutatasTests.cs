@@ -48,17 +48,14 @@ namespace Ber.Tests
             return s;
         }
 
-        private static readonly NemRend jutalom = new NemRend { NEMRAZ = 3, NEMRNEV = "Jutalom" };
-        private static readonly Levonas letiltas = new Levonas { LEVAZON = 5, LEVNEV = "Letiltás" };
-
         private static void Jovedelem(SZAMFEJT s, decimal osszeg, decimal? kezi = null)
         {
-            s.SZNEMREND.Add(new SZNEMREND { NemRend = jutalom, OSSZEG = osszeg, KeziOsszeg = kezi });
+            s.SZNEMREND.Add(new SZNEMREND { NEMRAZ = 3, OSSZEG = osszeg, KeziOsszeg = kezi });
         }
 
         private static SZLEVON Levon(SZAMFEJT s, decimal levont, string hatarozat, decimal? osszesen)
         {
-            var l = new SZLEVON { Levonas = letiltas, TENYLEV = levont, BirosagiHatarozat = hatarozat, OsszesenLevonando = osszesen };
+            var l = new SZLEVON { LEVAZON = 5, TENYLEV = levont, BirosagiHatarozat = hatarozat, OsszesenLevonando = osszesen };
             s.SZLEVON.Add(l);
             return l;
         }
@@ -105,7 +102,7 @@ namespace Ber.Tests
             Levon(k1, 30000, null, null);
             Levon(k2, 20000, null, null);
             Levon(n1, 5000, null, null);
-            n1Hokozi.SZLEVON.Add(new SZLEVON { LEVAZON = 5, TENYLEV = 1000 }); // only the code, as the advance takeover sets it
+            Levon(n1Hokozi, 1000, null, null);
             Adatbazis.DB.SaveDB();
 
             Assert.Equal(new[] { "Kiss Anna||50000", "Nagy Béla||6000" }, Sorok(new KimutatasLevonasRiport(1, 3, new List<int> { 5 }, false, false, null, false)).Select(Sor));

@@ -105,27 +105,6 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void BerelolegetAHaviSzamfejtesLevonja()
-        {
-            JOGVISZONY j = Alkalmazott();
-            var levonas = new Levonas { LEVNEV = "Bérelőleg" };
-            Adatbazis.DB.DbForintBer.AddObject(levonas);
-            j.SZAMFEJT.Add(new SZAMFEJT { AKTUALIS = true, HOKOZI = true, IDOSZAK = 3, SzamfejtesKezdet = Marcius, SzamfejtesVeg = Marcius.AddDays(14), KifizetedoOsszeg = 50000 });
-            Adatbazis.DB.SaveDB();
-            j.SZAMFEJT.Single().BerelolegLevonasAzonosito = levonas.LEVAZON;
-            Adatbazis.DB.SaveDB();
-
-            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
-            SZLEVON l = sz.SZLEVON.Single();
-            Assert.True(l.BerelolegLevonasa);
-            Assert.Equal(50000m, l.TENYLEV);
-            Assert.Equal(149500m, sz.KifizetedoOsszeg);
-            // Taken over once, at creation.
-            SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
-            Assert.Single(sz.SZLEVON);
-        }
-
-        [Fact]
         public void EKHOPlafonAlattEsFelett()
         {
             JOGVISZONY j = Alkalmazott();
@@ -150,13 +129,7 @@ namespace Ber.Tests
             Assert.Equal(0m, sz.EKHOsJovedelem);
             Assert.Equal(0m, sz.EKHOMunkaadoOsszeg);
         }
-    }
-}
 
-namespace Ber.Tests
-{
-    public class SzamfejtesAlkalmazottFormTests : TesztAdatMappa
-    {
         private static T Mezo<T>(object o, string nev) => (T)o.GetType().GetField(nev, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 
         private static void Esemeny(System.Windows.Forms.Control c, string nev) =>
@@ -171,12 +144,7 @@ namespace Ber.Tests
         [Fact]
         public void UrlapKeziBerKifizetendoKeresesEsMegse()
         {
-            Globalis.AktualisSzamfejtesiDatum = new DateTime(2018, 3, 1);
-            JOGVISZONY j = Alapadatok();
-            j.HAVIBER = 300000;
-            j.HETIMIDO = 40;
-            j.FEORSZAM = "2511";
-            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Globalis.AktualisSzamfejtesiDatum);
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(Alkalmazott(), Marcius);
             using (var f = new SzamfejtesAlkalmazottForm(new SzamfejtesAlkalmazott(sz), false))
             {
                 var kifizetendo = Mezo<Ber.CustomControls.CalcBox>(f, "kifizetendoTextBox");
@@ -198,6 +166,32 @@ namespace Ber.Tests
                 Assert.Null(sz.KeziAlapBer);
                 Assert.Equal(199500m, sz.KifizetedoOsszeg);
             }
+        }
+
+        [Fact]
+        public void BerelolegetAHaviSzamfejtesLevonja()
+        {
+            JOGVISZONY j = Alkalmazott();
+            SZAMFEJT eloleg = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius, true);
+            using (var f = new SzamfejtesAlkalmazottForm(new SzamfejtesAlkalmazott(eloleg), false))
+            {
+                Beir(Mezo<Ber.CustomControls.CalcBox>(f, "kifizetendoTextBox"), "50000");
+                var tipus = Mezo<Ber.CustomControls.ListaUserControl>(f, "berElolegLevonasJogcimListaControl");
+                tipus.KivalasztottAzon = "2";
+                Esemeny(tipus, "OnValidated");
+                Esemeny(Mezo<System.Windows.Forms.Button>(f, "RendbenButton"), "OnClick");
+            }
+            Assert.Equal(50000m, eloleg.KifizetedoOsszeg);
+
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            SZLEVON l = sz.SZLEVON.Single();
+            Assert.True(l.BerelolegLevonasa);
+            Assert.Equal(2, l.LEVAZON);
+            Assert.Equal(50000m, l.TENYLEV);
+            Assert.Equal(149500m, sz.KifizetedoOsszeg);
+            // Taken over once, at creation.
+            SzamfejtesAlkalmazott.AktualisSzamfejtes(j, Marcius);
+            Assert.Single(sz.SZLEVON);
         }
     }
 }
