@@ -60,8 +60,9 @@ namespace Ber
             if (BerpotlekDataGridView.Rows.Count > PotlekAktivSorIndex && PotlekAktivSorIndex >= 0)
             {
                 BerpotlekDataGridView.CurrentCell = BerpotlekDataGridView.Rows[PotlekAktivSorIndex].Cells["PKOD"];
-                if (BerpotlekDataGridView.CurrentRow.IsNewRow)
-                    BerpotlekDataGridView.NotifyCurrentCellDirty(true);
+                // A chosen code goes into a row added before the new-entry row, which keeps no value under Mono.
+                if (BerpotlekDataGridView.CurrentRow.IsNewRow && berpotlekokForm?.AktualisBerpotlekAzon != -1)
+                    BerpotlekDataGridView.CurrentCell = BerpotlekDataGridView.Rows[BerpotlekDataGridView.Rows.Add()].Cells["PKOD"];
             }
 
             // The id chosen in the pick-list is written into both the code and name columns; -1

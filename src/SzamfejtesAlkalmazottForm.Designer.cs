@@ -15,6 +15,7 @@ namespace Ber
         private TableLayoutPanel eredmenyPanel;
         private TableLayoutPanel munkaltatoPanel;
         private TextBox modositottTextBox;
+        private Label berElolegLabel;
 
         /// <summary>The figures shown below the boxes: caption and value of the payroll.</summary>
         private static readonly List<KeyValuePair<string, Func<SZAMFEJT, decimal?>>> Eredmenyek = new List<KeyValuePair<string, Func<SZAMFEJT, decimal?>>>
@@ -49,7 +50,7 @@ namespace Ber
             InitializeComponent();
             kltsHelyListaControl.Feltolt(Adatbazis.DB.vallalat.KTGHELY.Select(k => new KeyValuePair<string, string>(k.Kod, k.KTGNEV)));
             berElolegLevonasJogcimListaControl.Feltolt(Adatbazis.DB.DbForintBer.Levonas.Select(l => new KeyValuePair<string, string>(l.LEVAZON.ToString(), l.LEVNEV)));
-            berElolegLevonasJogcimListaControl.Visible = berEloleg;
+            berElolegLevonasJogcimListaControl.Visible = berElolegLabel.Visible = berEloleg;
             SzamolButton.Enabled = !CsakMegtekintes;
             if (Szamfejtes.ModositottakEAzAdatok(szamfejtes.szDB) == false)
             {
@@ -149,9 +150,10 @@ namespace Ber
             adatokTabPage.Controls.Add(new Label { Text = "Költséghely", Location = new Point(12, 255), AutoSize = true });
             kltsHelyListaControl = new ListaUserControl { Location = new Point(230, 252), Width = 200 };
             kltsHelyListaControl.Validated += kltsHelyListaControl_Validated;
-            berElolegLevonasJogcimListaControl = new ListaUserControl { Location = new Point(440, 252), Width = 200 };
+            berElolegLabel = new Label { Text = "Előleg levonási jogcíme", Location = new Point(12, 285), AutoSize = true };
+            berElolegLevonasJogcimListaControl = new ListaUserControl { Location = new Point(230, 282), Width = 200 };
             berElolegLevonasJogcimListaControl.Validated += berElolegLevonasJogcimListaControl_Validated;
-            adatokTabPage.Controls.AddRange(new Control[] { kltsHelyListaControl, berElolegLevonasJogcimListaControl });
+            adatokTabPage.Controls.AddRange(new Control[] { kltsHelyListaControl, berElolegLabel, berElolegLevonasJogcimListaControl });
 
             eredmenyPanel = Tablazat(Eredmenyek, new Point(450, 8));
             adatokTabPage.Controls.Add(eredmenyPanel);

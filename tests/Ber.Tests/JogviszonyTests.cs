@@ -73,8 +73,12 @@ namespace Ber.Tests
                 Assert.Empty(j.JOGPOTLEK);
                 Assert.NotEqual("", g.Rows[i].Cells["PNEV"].ErrorText);
 
-                g.Rows[i].Cells["PNEV"].Value = 3;
-                Hiv(f, "BerpotlekDataGridView_RowValidated", g, new DataGridViewCellEventArgs(0, i));
+                // The pick list's choice (F1) comes back into the new-entry row, the amount is typed after.
+                var lista = new BerpotlekokForm(true) { AktualisBerpotlekAzon = 3 };
+                f.GetType().GetField("berpotlekokForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, lista);
+                Hiv(f, "BerpotlekBezarva");
+                g.CurrentRow.Cells["MERTEK"].Value = 15m;
+                Hiv(f, "BerpotlekDataGridView_RowValidated", g, new DataGridViewCellEventArgs(0, g.CurrentRow.Index));
                 JOGPOTLEK p = j.JOGPOTLEK.Single();
                 Assert.Equal(3, p.POTAZON);
                 Assert.Equal(15m, p.POTMERT);
