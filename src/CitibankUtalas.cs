@@ -112,6 +112,7 @@ namespace Ber
             catch
             {
                 MsgBox.Hiba("Hiba az elektronikus átutalási állomány előállítása közben!", "Hiba!");
+                return false;
             }
             return true;
         }

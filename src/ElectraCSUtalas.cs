@@ -92,8 +92,8 @@ namespace Ber
                 }
 
                 bool hiba = Elkeszit1Listat(MentesiUtvonal, telephely, Fajl1, "0001", bontas);
-                // The second file is generated even if the first one's result is already set.
-                hiba |= Elkeszit1Listat(MentesiUtvonal, telephely, Fajl2, "0002", bontas);
+                // The second file is generated even if the first one failed; both must succeed.
+                hiba &= Elkeszit1Listat(MentesiUtvonal, telephely, Fajl2, "0002", bontas);
 
                 return hiba;
             }
@@ -231,6 +231,7 @@ namespace Ber
             catch
             {
                 MsgBox.Hiba("Hiba az elektronikus átutalási állomány előállítása közben!", "Hiba!");
+                return false;
             }
             return true;
         }

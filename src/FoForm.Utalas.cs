@@ -44,14 +44,15 @@ namespace Ber
             Utalas(mappa => new ElectraCSUtalas(Atutalandok(), mkbFileNev).Elkeszit(mappa, telephely, bontas));
         }
 
-        /// <summary>Writes the file(s) into export/ and names in the status line those written.</summary>
-        private void Utalas(Action<string> elkeszit)
+        /// <summary>Writes the file(s) into export/ and names in the status line those written, and whether writing failed.</summary>
+        private void Utalas(Func<string, bool> elkeszit)
         {
             string mappa = Adatbazis.DB.ExportMappa;
             var elotte = Directory.GetFiles(mappa).ToDictionary(f => f, File.GetLastWriteTimeUtc);
-            elkeszit(mappa);
+            bool kesz = elkeszit(mappa);
             var irt = Directory.GetFiles(mappa).Where(f => !elotte.ContainsKey(f) || elotte[f] != File.GetLastWriteTimeUtc(f)).Select(Path.GetFileName).ToList();
-            Statusz(irt.Count == 0 ? "Nincs átutalandó tétel, nem készült állomány." : "Átutalási állomány: " + string.Join(", ", irt));
+            Statusz(irt.Count == 0 ? (kesz ? "Nincs átutalandó tétel, nem készült állomány." : "Hiba: az átutalási állomány nem készült el.")
+                : (kesz ? "" : "Hiba, csak részben készült el! ") + "Átutalási állomány: " + string.Join(", ", irt));
         }
 
         /// <summary>

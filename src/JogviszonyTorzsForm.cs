@@ -343,7 +343,7 @@ namespace Ber
         #region 3GY
 
         /// <summary>
-        /// This allowance shows and hides its dates but does not call the conflict check.
+        /// This allowance shows and hides its dates, then reruns the conflict check.
         /// </summary>
         private void GyedetKovetoen3GYChBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -377,6 +377,8 @@ namespace Ber
                 errorProviderAll.SetError(GyedetKovetoen3GYTolTextBox, "");
                 errorProviderAll.SetError(GyedetKovetoen3GYIgTextBox, "");
             }
+
+            SzocHoKedvezmenyekValidalasa();
         }
 
         private void GyedetKovetoen3GYTolTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)

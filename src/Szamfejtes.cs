@@ -243,9 +243,11 @@ namespace Ber
 
                 var HonapEddigiOsszegAdomentesenOsszesen = NemPenzbeni.Sum(sze => (decimal?)((sze.KeziOsszeg ?? sze.OSSZEG) - (sze.KeziAdoAlap ?? sze.AdoAlap))) ?? 0m;
 
-                // The remaining SZÉP allowance caps the tax-free part. For example, a 450000 cap
-                // with 400000 used and 80000 requested gives 50000; an overdrawn cap gives 0.
-                if (SzepMaxOsszeg - HonapEddigiOsszegAdomentesenOsszesen < BerenKivuliOsszeg)
+                // The remaining SZÉP allowance caps the tax-free part of a SZÉP card or paid-money
+                // item. For example, a 450000 cap with 400000 used and 80000 requested gives
+                // 50000; an overdrawn cap gives 0.
+                if ((szejut.TermeszetbeniTipus == Allando.TermeszetbeniTipus.SZEPKartya2 || szejut.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5)
+                    && SzepMaxOsszeg - HonapEddigiOsszegAdomentesenOsszesen < BerenKivuliOsszeg)
                 {
                     BerenKivuliOsszeg = SzepMaxOsszeg - HonapEddigiOsszegAdomentesenOsszesen;
                     BerenKivuliOsszeg = MyExtensions.HaNegativLegyenNulla(BerenKivuliOsszeg);

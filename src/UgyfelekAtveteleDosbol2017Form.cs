@@ -142,8 +142,9 @@ namespace Ber
                     "FROM ALKTB17 WHERE EZREGI IS NULL AND SZEMSZAM = '" + (SZEMSZAM ?? "").Replace("'", "''") + "'").Rows)
                 {
                     int honap = KonvertalInt(dtRow["HONAP"].ToString(), "TP adat").GetValueOrDefault();
-                    // The month is not range checked here, so a value outside 1..12 makes the
-                    // DateTime constructor throw, and the catch below ends the whole loop.
+                    // A month outside 1..12 is skipped here; the contributions read reports it.
+                    if (honap < 1 || honap > 12)
+                        continue;
                     DateTime datum = new DateTime(Globalis.SzamfejtesiEvInt - 1, honap, 1);
                     decimal levonasOsszesen = KonvertalDecimal(dtRow["LEVONAS"].ToString(), "TP adat").GetValueOrDefault();  // levonások
                     decimal kifizetettOsszeg = KonvertalDecimal(dtRow["KIFIZ"].ToString(), "TP adat").GetValueOrDefault();  // kifizetett összeg
@@ -155,9 +156,8 @@ namespace Ber
                         ta.Idoszak = datum;
                     }
                     // Net pay is stored before deductions: the amount paid out plus the
-                    // deductions. A second row for the same month overwrites the first rather than
-                    // adding to it.
-                    ta.NettoBerOsszeg = kifizetettOsszeg + levonasOsszesen;
+                    // deductions. The rows of several workplaces for the same month are added up.
+                    ta.NettoBerOsszeg += kifizetettOsszeg + levonasOsszesen;
                 }
             }
             catch (Exception e)

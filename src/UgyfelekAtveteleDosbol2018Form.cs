@@ -179,8 +179,9 @@ namespace Ber
                 foreach (DataRow item in tpAdat.Rows)
                 {
                     int honap = KonvertalInt(item["HONAP"].ToString(), "TP adat", 0) ?? 0;
-                    // A HONAP outside 1..12 makes the DateTime constructor throw, which ends the
-                    // whole loop in the catch below instead of skipping one row.
+                    // A HONAP outside 1..12 is skipped here; the contributions read reports it.
+                    if (honap < 1 || honap > 12)
+                        continue;
                     DateTime idoszak = new DateTime(Globalis.SzamfejtesiEvInt - 1, honap, 1);
                     decimal LEVONAS = KonvertalDecimal(item["LEVONAS"].ToString(), "TP adat", 0) ?? 0;
 
@@ -193,9 +194,9 @@ namespace Ber
                         tavolletAdatok.Idoszak = idoszak;
                     }
                     // Deductions are added back to the amount paid out, so the stored net earnings
-                    // cover the pay before those deductions. An existing record for the month is
-                    // overwritten, not added to.
-                    tavolletAdatok.NettoBerOsszeg = nettoKereset + LEVONAS;
+                    // cover the pay before those deductions. The rows of several workplaces for the
+                    // same month are added up.
+                    tavolletAdatok.NettoBerOsszeg += nettoKereset + LEVONAS;
 
                 }
                 #endregion

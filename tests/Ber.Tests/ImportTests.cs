@@ -14,6 +14,7 @@ namespace Ber.Tests
         private static readonly string Dolgozo = "SZEMSZAM,VEZNEV,UTONEV,ADOAZON,SZULIDO,BELEPES,ALAPSZAB,FOGJEL,HAVIBER,HETIMIDO,MAGZAT1,VARAND1K,VARAND1V,MAGZAT2,VARAND2K,VARAND2V,NOCSALK,"
             + string.Join(",", new[] { "CSJKNEM", "GYERKAT", "GYERKJV" }.SelectMany(c => Enumerable.Range(1, 12).Select(i => c + i.ToString("D2"))));
         private static readonly string Eltartott = "SZEMSZAM,VEZNEV,UTONEV,ADOAZON,SZULIDO," + string.Join(",", Enumerable.Range(1, 12).Select(i => "ELTKOD" + i.ToString("D2")));
+        private static readonly string Alktb = "SZEMSZAM,HONAP,EBALAP,NEMREND1,NEMREND2,NEMREND3,NEMREND4,NEMREND5,NEMREND6,EUJARP,EUJARM,TAVOL,LEVONAS,KIFIZ,EZREGI";
         private static readonly string Kodok = string.Join(";", Enumerable.Range(1, 12).Select(i => "ELTKOD" + i.ToString("D2") + "=" + (i < 7 ? 1 : 2)));
 
         public ImportTests()
@@ -47,9 +48,10 @@ namespace Ber.Tests
                 "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Anna;ADOAZON=8412345678;BELEPES=20180701;ALAPSZAB=20;FOGJEL=2;HAVIBER=300000;HETIMIDO=40;CSJKNEM05=N;GYERKAT03=10000;GYERKJV03=X;GYERKAT04=5000",
                 "SZEMSZAM=2;VEZNEV=Nagy;UTONEV=Béla;ADOAZON=8498765432;BELEPES=20100101;ALAPSZAB=21;NOCSALK=N");
             DbfIro.Ir(dos, "ELTTB18", Eltartott, "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Bence;" + Kodok, "SZEMSZAM=2;VEZNEV=Nagy;UTONEV=Cili;" + Kodok);
-            DbfIro.Ir(dos, "ALKTB18", "SZEMSZAM,HONAP,EBALAP,NEMREND1,NEMREND2,NEMREND3,NEMREND4,NEMREND5,NEMREND6,EUJARP,EUJARM,TAVOL,LEVONAS,KIFIZ,EZREGI",
+            DbfIro.Ir(dos, "ALKTB18", Alktb,
                 "SZEMSZAM=1;HONAP=1;EBALAP=300000;NEMREND1=30000;NEMREND6=20000;EUJARP=10;EUJARM=17.5;LEVONAS=10000;KIFIZ=190000",
                 "SZEMSZAM=1;HONAP=2;EBALAP=200000;EUJARP=10;EUJARM=0;TAVOL=7;KIFIZ=130000",
+                "SZEMSZAM=1;HONAP=2;EBALAP=50000;EUJARP=10;EUJARM=0;KIFIZ=40000",
                 "SZEMSZAM=1;HONAP=2;EBALAP=999999;EUJARP=10;EUJARM=17.5;EZREGI=X",
                 "*SZEMSZAM=1;HONAP=3;EBALAP=999999;EUJARP=10;EUJARM=17.5",
                 "SZEMSZAM=1;HONAP=4;EBALAP=100000;EUJARP=0;EUJARM=17.5;TAVOL=15;KIFIZ=80000");
@@ -74,12 +76,12 @@ namespace Ber.Tests
             Assert.Equal("2 300000 40", j1.FoglalkozasJellege + " " + j1.HAVIBER + " " + j1.HETIMIDO);
             Assert.Equal(new decimal?[] { 10, 21 }, new[] { j1.SZABELEV, j2.SZABELEV });
 
-            Assert.Equal(new[] { "1:250000/50000", "2:200000/0", "4:0/0" },
+            Assert.Equal(new[] { "1:250000/50000", "2:250000/0", "4:0/0" },
                 j1.EGBiztJarulekElozoEv.OrderBy(e => e.Ho).Select(e => e.Ho + ":" + e.RendszeresJarulekAlap + "/" + e.NemRendszeresJarulekAlap));
             Assert.Equal(new[] { "2018/1:300000*1", "2018/2:100000*0.5" },
                 j1.MunkPJarulekNegyedevek.OrderBy(m => m.Negyed).Select(m => m.Ev + "/" + m.Negyed + ":" + m.JarulekAlap + "*" + m.HonapokSzama.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             Assert.Equal("3:194400/0", j2.EGBiztJarulekElozoEv.Select(e => e.Ho + ":" + e.RendszeresJarulekAlap + "/" + e.NemRendszeresJarulekAlap).Single());
-            Assert.Equal(new[] { "01:200000", "02:130000", "04:80000" }, j1.TavolletAdatok.OrderBy(t => t.Idoszak).Select(t => t.Idoszak.ToString("MM") + ":" + t.NettoBerOsszeg));
+            Assert.Equal(new[] { "01:200000", "02:170000", "04:80000" }, j1.TavolletAdatok.OrderBy(t => t.Idoszak).Select(t => t.Idoszak.ToString("MM") + ":" + t.NettoBerOsszeg));
 
             Assert.Equal("111111222222", string.Concat(j1.JOGEltartott.OrderBy(e => e.Honap).Select(e => e.Tipus)));
             Assert.Equal(kiss.ELTARTOTT.Single().ELTARTAZ, j1.JOGEltartott.First().ELTARTAZ);
@@ -98,12 +100,15 @@ namespace Ber.Tests
             DbfIro.Ir(dos, "VALLTB17", "VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT", "VNEV=Régi Bt.");
             DbfIro.Ir(dos, "DOLGTB17", Dolgozo, "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Anna;GYERKAT01=3000;GYERKAT12=7000;CSJKNEM12=N");
             DbfIro.Ir(dos, "ELTTB17", Eltartott, "SZEMSZAM=1;VEZNEV=Kiss;UTONEV=Bence;" + Kodok);
+            // Two workplaces' rows of one month: their net pay is added up.
+            DbfIro.Ir(dos, "ALKTB17", Alktb, "SZEMSZAM=1;HONAP=1;EBALAP=300000;EUJARP=10;LEVONAS=10000;KIFIZ=190000", "SZEMSZAM=1;HONAP=1;EBALAP=100000;EUJARP=10;KIFIZ=66500");
 
             using (var f = new UgyfelekAtveteleDosbol2017Form())
                 Atvetel(f, "17");
 
             JOGVISZONY j = Adatbazis.DB.DbForintBer.JOGVISZONY.Single();
             Assert.Equal("222222222222", string.Concat(j.JOGEltartott.OrderBy(e => e.Honap).Select(e => e.Tipus)));
+            Assert.Equal(266500m, j.TavolletAdatok.Single().NettoBerOsszeg);
             Assert.Equal(12, j.JOGEltartottKedvezmeny.Count(k => k.KedvMegosztasMod == Allando.EltartottMegosztasMod.Osszeg2 && k.KedvMegosztasErteke == 7000 && !k.CsaladiKedvJarulekokbol));
         }
 

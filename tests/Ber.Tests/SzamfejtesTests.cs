@@ -130,6 +130,26 @@ namespace Ber.Tests
             Assert.Equal(0m, sz.EKHOMunkaadoOsszeg);
         }
 
+        [Fact]
+        public void NemPenzbeniJuttatasAdomentesResze()
+        {
+            SZAMFEJT sz = SzamfejtesAlkalmazott.AktualisSzamfejtes(Alkalmazott(), Marcius);
+            SZEJUT Juttatas(int egyebaz, string tipus, decimal osszeg, bool havi = false)
+            {
+                var e = new SZEJUT { EGYEBAZ = egyebaz, SzamitasiMod = Allando.EgyebjutSzamitasiMod.NemPenzbeni3, TermeszetbeniTipus = tipus, HaviBerenkivuli = havi, OSSZEG = osszeg, BerenKivuliErthatFT = osszeg + 5000 };
+                sz.SZEJUT.Add(e);
+                return e;
+            }
+            // A monthly benefit does not count against itself; a benefit of its own kind is not capped by the SZÉP allowance used up.
+            SZEJUT haviJuttatas = Juttatas(1, Allando.TermeszetbeniTipus.BerenKivuli_1, 15000, true);
+            SZEJUT szep = Juttatas(2, Allando.TermeszetbeniTipus.SZEPKartya2, 450000);
+            SZEJUT sajatJuttatas = Juttatas(3, Allando.TermeszetbeniTipus.BerenKivuli_1, 15000);
+            Adatbazis.DB.SaveDB();
+            new SzamfejtesAlkalmazott(sz).Szamol();
+            Assert.Equal(new[] { 15000m, 450000m, 15000m }, new[] { haviJuttatas, szep, sajatJuttatas }.Select(e => e.BerenKivuliOsszeg));
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { haviJuttatas, szep, sajatJuttatas }.Select(e => e.AdoAlap));
+        }
+
         private static T Mezo<T>(object o, string nev) => (T)o.GetType().GetField(nev, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 
         private static void Esemeny(System.Windows.Forms.Control c, string nev) =>
