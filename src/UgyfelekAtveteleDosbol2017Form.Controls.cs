@@ -6,7 +6,7 @@ namespace Ber
     {
         public UgyfelekAtveteleDosbol2017Form() : base("17")
         {
-            TesztUjVAzonTextBox.Validating += TesztUjVAzonTextBox_Validated;
+            TesztUjVAzonTextBox.Validating += TesztUjVAzonTextBox_Validating;
             AtutalLevonasKodTextBox.Enter += AtutalLevonasKodTextBox_Enter;
         }
 

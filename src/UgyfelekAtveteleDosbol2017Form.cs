@@ -14,7 +14,7 @@ namespace Ber
             DataTable dtALKTB;
             try
             {
-                dtALKTB = Segedeszkoz.BeolvasDFBTable(vallalatPath,
+                dtALKTB = Segedeszkoz.BeolvasDBFTable(vallalatPath,
                     "select SZEMSZAM,HONAP,EBALAP,NEMREND1,NEMREND2,NEMREND3,NEMREND4,NEMREND5,NEMREND6,EUJARP,EUJARM,TAVOL " +
                     "FROM ALKTB17 WHERE EZREGI IS NULL AND SZEMSZAM = '" + (SZEMSZAM ?? "").Replace("'", "''") + "'");
                 // ki kell törölni az adatokat, mivel több munkahelyek is lehetnek egy ALKTB-ben
@@ -98,7 +98,7 @@ namespace Ber
             {
                 // The rows are added onto the month entries built from ALKTB, so this must run
                 // after the ALKTB loop and its delete.
-                foreach (DataRow dtRow in Segedeszkoz.BeolvasDFBTable(vallalatPath,
+                foreach (DataRow dtRow in Segedeszkoz.BeolvasDBFTable(vallalatPath,
                     "select SZEMSZAM,HONAP,EBALAP,EUJARP,KATA FROM TAGTB17 WHERE EZREGI IS NULL AND SZEMSZAM = '" + (SZEMSZAM ?? "").Replace("'", "''") + "'").Rows)
                 {
                     int honap = KonvertalInt(dtRow["HONAP"].ToString(), "TP adat").GetValueOrDefault();
@@ -137,7 +137,7 @@ namespace Ber
         {
             try
             {
-                foreach (DataRow dtRow in Segedeszkoz.BeolvasDFBTable(vallalatPath,
+                foreach (DataRow dtRow in Segedeszkoz.BeolvasDBFTable(vallalatPath,
                     "select SZEMSZAM,HONAP,LEVONAS,KIFIZ " +
                     "FROM ALKTB17 WHERE EZREGI IS NULL AND SZEMSZAM = '" + (SZEMSZAM ?? "").Replace("'", "''") + "'").Rows)
                 {
@@ -171,7 +171,7 @@ namespace Ber
             toolTip.Show("Ha kitölti, akkor az ilyen kódú levonás esetén a jogviszonyoknál átutalásos bérfizetést jelöl és beírja a bankszámlaszámot.", AtutalLevonasKodTextBox, 0, AtutalLevonasKodTextBox.Height);
         }
 
-        private void TesztUjVAzonTextBox_Validated(object sender, System.ComponentModel.CancelEventArgs e)
+        private void TesztUjVAzonTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (TesztUjVAzonTextBox.ValueDecimal == 0)
                 errorProviderAll.SetError(TesztUjVAzonTextBox, "Nem lehet nulla!");
@@ -194,7 +194,7 @@ namespace Ber
             // July gives 184 days, 184/365 * 20 = 10.08, rounded to 10.
             decimal munkaviszonyEvekbenKifejezve = napokSzama / 365;
             // Halves round away from zero, so 10.5 becomes 11. A missing base gives 0.
-            return (short)Math.Round((munkaviszonyEvekbenKifejezve * (decimal)(Alap ?? 0)).HaNegativLegyenNulla(), MidpointRounding.AwayFromZero);
+            return (short)Math.Round((munkaviszonyEvekbenKifejezve * (Alap ?? 0)).HaNegativLegyenNulla(), MidpointRounding.AwayFromZero);
         }
 
         void EltartotakAtveszt(DataRow regiJogviszony, JOGVISZONY jogviszony, SZEMELY szemely)
@@ -236,7 +236,7 @@ namespace Ber
                 jogviszony.EltartottKedvNyilatBekovDatum = eltartottNyilatkozatNyilatkozatDatum;
 
             // Anything other than "N" counts as real data, including an empty value.
-            bool valoditAdato = regiJogviszony["NOCSALK"].ToString() != "N";
+            bool valodiAdat = regiJogviszony["NOCSALK"].ToString() != "N";
             // JOGELTARTOTT 
             foreach (ELTARTOTT el in szemely.ELTARTOTT)
             {
@@ -247,10 +247,10 @@ namespace Ber
                     JOGEltartott joe = new JOGEltartott();
                     joe.Honap = i;
                     joe.ELTARTAZ = el.ELTARTAZ;
-                    if (valoditAdato)
+                    if (valodiAdat)
                         joe.Tipus = eltartottKodokCache[joe.ELTARTAZ][11];
                     else
-                        joe.Tipus = (String)Allando.EltartottTipus.NemSzamit0;
+                        joe.Tipus = Allando.EltartottTipus.NemSzamit0;
                     jogviszony.JOGEltartott.Add(joe);
                     joe.MODDATE = DateTime.Now;
                     joe.MODNEV = Globalis.Felhasznalo.Nev;
@@ -264,7 +264,7 @@ namespace Ber
                     JOGEltartottKedvezmeny joek = new JOGEltartottKedvezmeny();
                     joek.Honap = i;
                     jogviszony.JOGEltartottKedvezmeny.Add(joek);
-                    if (valoditAdato)
+                    if (valodiAdat)
                     {
                         joek.CsaladiKedvJarulekokbol = regiJogviszony["CSJKNEM12"].ToString() != "N";
                         {
@@ -273,13 +273,13 @@ namespace Ber
                             // GYERKJV12 selects sharing from the person's own employment, and
                             // anything else selects plain amount sharing.
                             if (GYERKAT12 == decimal.Zero || GYERKAT12 == null)
-                                joek.KedvMegosztasMod = (String)(Allando.EltartottMegosztasMod.Nincs1);
+                                joek.KedvMegosztasMod = Allando.EltartottMegosztasMod.Nincs1;
                             else
                             {
                                 if (regiJogviszony["GYERKJV12"].ToString() == "X")
-                                    joek.KedvMegosztasMod = (String)(Allando.EltartottMegosztasMod.OsszegSajatJogv4);
+                                    joek.KedvMegosztasMod = Allando.EltartottMegosztasMod.OsszegSajatJogv4;
                                 else
-                                    joek.KedvMegosztasMod = (String)(Allando.EltartottMegosztasMod.Osszeg2);
+                                    joek.KedvMegosztasMod = Allando.EltartottMegosztasMod.Osszeg2;
                             }
                             // The amount is stored even when the mode is no sharing, and it then
                             // becomes 0 for null.
@@ -289,7 +289,7 @@ namespace Ber
                     else
                     {
                         joek.CsaladiKedvJarulekokbol = false;
-                        joek.KedvMegosztasMod = (String)(Allando.EltartottMegosztasMod.Nincs1);
+                        joek.KedvMegosztasMod = Allando.EltartottMegosztasMod.Nincs1;
                         joek.KedvMegosztasErteke = decimal.Zero;
                     }
                     joek.MODDATE = DateTime.Now;

@@ -6,7 +6,7 @@ namespace Ber
     {
         public UgyfelekAtveteleDosbol2018Form() : base("18")
         {
-            TesztUjVAzonTextBox.Validating += TesztUjVAzonTextBox_Validated;
+            TesztUjVAzonTextBox.Validating += TesztUjVAzonTextBox_Validating;
             AtutalLevonasKodTextBox.Enter += AtutalLevonasKodTextBox_Enter;
         }
 

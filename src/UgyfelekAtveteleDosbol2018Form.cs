@@ -15,7 +15,7 @@ namespace Ber
             string szemszamSql = (SZEMSZAM ?? "").Replace("'", "''");
             try
             {
-                DataTable tpAdat = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select SZEMSZAM,HONAP,EBALAP,NEMREND1,NEMREND2,NEMREND3,NEMREND4,NEMREND5,NEMREND6,EUJARP,EUJARM,TAVOL FROM ALKTB18 WHERE EZREGI IS NULL AND SZEMSZAM = '" + szemszamSql + "'");
+                DataTable tpAdat = Segedeszkoz.BeolvasDBFTable(vallalatPath, "select SZEMSZAM,HONAP,EBALAP,NEMREND1,NEMREND2,NEMREND3,NEMREND4,NEMREND5,NEMREND6,EUJARP,EUJARM,TAVOL FROM ALKTB18 WHERE EZREGI IS NULL AND SZEMSZAM = '" + szemszamSql + "'");
                 #region EGBiztJarulekElozoEv és MunkPJarulekNegyedevek törlése
                 // Existing previous-year records are deleted first so that a repeated import does
                 // not add the same months twice, because the loops below only add to amounts.
@@ -96,13 +96,13 @@ namespace Ber
                     // Fraction of the month actually worked, from absence days over that month's
                     // calendar days in the previous year. Example: 6 absent days in a 30-day month
                     // give 1 - 6/30 = 0.8.
-                    decimal teljesHavilagosagIlletve1HonapraKigyujtem = 1 - tavolletNapok / Segedeszkoz.NaptariNapokSzama(Globalis.SzamfejtesiEvInt - 1, honap);
+                    decimal ledolgozottHonapArany = 1 - tavolletNapok / Segedeszkoz.NaptariNapokSzama(Globalis.SzamfejtesiEvInt - 1, honap);
                    
                     // A month with no quarterly base adds no month count, so partly worked months
                     // only weigh in when a base was carried over.
                     if (jarmuSzjAlap != 0)
                     {
-                        elozoEvMunkaPJarulekNegyedevek.HonapokSzama += teljesHavilagosagIlletve1HonapraKigyujtem;
+                        elozoEvMunkaPJarulekNegyedevek.HonapokSzama += ledolgozottHonapArany;
                     }
                     
                     #endregion
@@ -120,7 +120,7 @@ namespace Ber
             {
                 // The second table adds onto the same monthly records that the ALKTB loop filled
                 // or that were cleared above, so the two sources are summed per month.
-                DataTable tpAdat = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select SZEMSZAM,HONAP,EBALAP,EUJARP,KATA FROM TAGTB18 WHERE EZREGI IS NULL AND SZEMSZAM = '" + szemszamSql + "'");
+                DataTable tpAdat = Segedeszkoz.BeolvasDBFTable(vallalatPath, "select SZEMSZAM,HONAP,EBALAP,EUJARP,KATA FROM TAGTB18 WHERE EZREGI IS NULL AND SZEMSZAM = '" + szemszamSql + "'");
               
                 #region Beolvasás
                 foreach (DataRow item in tpAdat.Rows)
@@ -174,7 +174,7 @@ namespace Ber
         {
             try
             {
-                DataTable tpAdat = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select SZEMSZAM,HONAP,LEVONAS,KIFIZ FROM ALKTB18 WHERE EZREGI IS NULL AND SZEMSZAM = '" + (SZEMSZAM ?? "").Replace("'", "''") + "'");
+                DataTable tpAdat = Segedeszkoz.BeolvasDBFTable(vallalatPath, "select SZEMSZAM,HONAP,LEVONAS,KIFIZ FROM ALKTB18 WHERE EZREGI IS NULL AND SZEMSZAM = '" + (SZEMSZAM ?? "").Replace("'", "''") + "'");
                 #region Beolvasás
                 foreach (DataRow item in tpAdat.Rows)
                 {
@@ -212,7 +212,7 @@ namespace Ber
             toolTip.Show("Ha kitölti, akkor az ilyen kódú levonás esetén a jogviszonyoknál átutalásos bérfizetést jelöl és beírja a bankszámlaszámot.", AtutalLevonasKodTextBox, 0, AtutalLevonasKodTextBox.Height);
         }
 
-        private void TesztUjVAzonTextBox_Validated(object sender, System.ComponentModel.CancelEventArgs e)
+        private void TesztUjVAzonTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (TesztUjVAzonTextBox.ValueDecimal == 0)
             {

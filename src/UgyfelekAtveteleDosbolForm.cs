@@ -134,11 +134,11 @@ namespace Ber
         private void UgyfelAtvetele(string vazon)
         {
             // Every table is read before anything is created, so a missing one leaves the store as it was.
-            DataRow ceg = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT FROM VALLTB" + ev).Rows[0];
-            DataTable dolgozok = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM DOLGTB" + ev);
-            DataTable eltartottak = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM ELTTB" + ev);
+            DataRow ceg = Segedeszkoz.BeolvasDBFTable(vallalatPath, "select VNEV,ADOSZAM,BANKSZ,ELTVALTDAT,ELTNYILDAT FROM VALLTB" + ev).Rows[0];
+            DataTable dolgozok = Segedeszkoz.BeolvasDBFTable(vallalatPath, "select * FROM DOLGTB" + ev);
+            DataTable eltartottak = Segedeszkoz.BeolvasDBFTable(vallalatPath, "select * FROM ELTTB" + ev);
             string levonasKod = AtutalLevonasKodTextBox.Text.Trim();
-            DataRow[] atutalasok = levonasKod == "" ? new DataRow[0] : Segedeszkoz.BeolvasDFBTable(vallalatPath, "select SZEMSZAM,LEVKOD,BANKSZ FROM LEVTB" + ev).Select();
+            DataRow[] atutalasok = levonasKod == "" ? new DataRow[0] : Segedeszkoz.BeolvasDBFTable(vallalatPath, "select SZEMSZAM,LEVKOD,BANKSZ FROM LEVTB" + ev).Select();
             eltartottNyilatkozatValtozasDatum = KonvertalDatum(ceg["ELTVALTDAT"].ToString(), "ELTVALTDAT") ?? DateTime.MinValue;
             eltartottNyilatkozatNyilatkozatDatum = KonvertalDatum(ceg["ELTNYILDAT"].ToString(), "ELTNYILDAT") ?? DateTime.MinValue;
 

@@ -57,7 +57,7 @@ namespace Ber
         }
 
         /// <summary>Reads a table of the DOS program's dBase files in the folder with the SQL given.</summary>
-        public static DataTable BeolvasDFBTable(string vallalatPath, string sqlText)
+        public static DataTable BeolvasDBFTable(string vallalatPath, string sqlText)
         {
             return DBase.DBaseMeghajto.Lekerdez(vallalatPath, sqlText);
         }
@@ -80,7 +80,6 @@ namespace Ber
             return DateTime.DaysInMonth(ev, honap);
         }
 
-        /// <summary>The first day of the month, in the payroll year when no year is given.</summary>
         /// <summary>The person's address in one line: "1011 Budapest, Fő utca 1".</summary>
         public static string TeljesCim(SZEMELY sz)
         {
