@@ -198,11 +198,11 @@ namespace Ber
             {
                 // Only earlier items of this payroll count: of non-cash, SZÉP card or paid-money
                 // type (the item itself is not yet used).
-                var semp = szDB.SZEJUT.Where(sze => sze.ID < szejut.ID && (sze.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
+                var ElozoEgyebJuttatasok = szDB.SZEJUT.Where(sze => sze.ID < szejut.ID && (sze.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeni3
                         || sze.TermeszetbeniTipus == Allando.TermeszetbeniTipus.SZEPKartya2
                         || sze.TermeszetbeniTipus == Allando.TermeszetbeniTipus.JuttatottPenzosszeg5
                         || (sze.ID < szejut.ID && (sze.SZAMFEJT.IDOSZAK < honap))));
-                HaviOsszeg = semp.Sum(sze => (decimal?)((sze.KeziOsszeg ?? sze.OSSZEG) - (sze.KeziAdoAlap ?? sze.AdoAlap))) ?? 0;
+                HaviOsszeg = ElozoEgyebJuttatasok.Sum(sze => (decimal?)((sze.KeziOsszeg ?? sze.OSSZEG) - (sze.KeziAdoAlap ?? sze.AdoAlap))) ?? 0;
             }
 
             // These types get no tax-free part at all, so the whole amount becomes taxable.

@@ -6,7 +6,7 @@ namespace Ber
 {
   public partial class SzamfejtesAlkalmazott : Szamfejtes
   {
-    #region Kedvezmy muszak
+    #region Szakképzési hozzájárulás és szocho kedvezmények
 
     /// <summary>
     /// Training contribution allowance for the free enterprise zone. It applies through the third
@@ -31,7 +31,7 @@ namespace Ber
       Kedvezmeny = Math.Min(BruttoAlap, Hatar) * 1.5m / 100;
 
       this.szDB.SzakkepzesiJarulekKedvAlap = Math.Min(BruttoAlap, Hatar).Kerekit();
-      this.szDB.SzakkepzesiSzabadValZonaKedvOsszeg = ((decimal?)Kedvezmeny).Kerekit();
+      this.szDB.SzakkepzesiSzabadValZonaKedvOsszeg = Kedvezmeny.Kerekit();
 
       return true;
 
@@ -56,7 +56,7 @@ namespace Ber
 
       Kedvezmeny = Math.Min(BruttoAlap, Hatar) * 1.5m / 100;
       this.szDB.SzakkepzesiJarulekKedvAlap = Math.Min(BruttoAlap, Hatar).Kerekit();
-      this.szDB.SzakkepzesiKutatokUtaniKedvOsszeg = ((decimal?)Kedvezmeny).Kerekit();
+      this.szDB.SzakkepzesiKutatokUtaniKedvOsszeg = Kedvezmeny.Kerekit();
 
       return true;
 
@@ -70,9 +70,9 @@ namespace Ber
     /// </summary>
     protected override decimal SzocialisHozzajarulasAdo(out decimal SzocHoAdoAlap, out decimal SzocHoBruttoAdoalap, out decimal SzocHoKedvezmeny)
     {
-      decimal Ado, Hatar;
+      decimal Ado, Kedvezmeny;
       int DbKedvezmeny = 0;
-      decimal AdoHatar;
+      decimal FizetendoAdo;
 
       // Apprentices with this contribution mode, school cooperative members, KIVA payers, members
       // of pensioner cooperatives and flagged employees owe no tax at all, so every output is
@@ -139,11 +139,11 @@ namespace Ber
       {
         // Amounts of type Vegkielegites6 are summed as nullable, so an empty set gives null, which
         // the next line treats as zero.
-        var BetegszabadsagKorrekcio_RendKiadasbol = szDB.SZNEMREND.Where((s) => s.NEMRJELL == Allando.NemRendszJelleg.Vegkielegites6).Sum(s => (decimal?)s.OSSZEG);
+        var Vegkielegites = szDB.SZNEMREND.Where((s) => s.NEMRJELL == Allando.NemRendszJelleg.Vegkielegites6).Sum(s => (decimal?)s.OSSZEG);
 
-        // Sick-leave pay and its corrections are taken out of the base the allowances are measured
-        // on. The result is floored at zero.
-        SzocHoBruttoAdoalap = SzocHoAdoAlap - szDB.BetegSzabEllatasDija - szDB.BetegszabadsagKorrekcioPenz - (BetegszabadsagKorrekcio_RendKiadasbol ?? 0m);
+        // Sick-leave pay, its corrections and severance pay are taken out of the base the
+        // allowances are measured on. The result is floored at zero.
+        SzocHoBruttoAdoalap = SzocHoAdoAlap - szDB.BetegSzabEllatasDija - szDB.BetegszabadsagKorrekcioPenz - (Vegkielegites ?? 0m);
         SzocHoBruttoAdoalap = SzocHoBruttoAdoalap.HaNegativLegyenNulla();
       }
       else
@@ -155,69 +155,69 @@ namespace Ber
         SzocHoBruttoAdoalap = SzocHoAdoAlap - EKHOs_BetegelljJov;
       }
 
-      Hatar = 0m;
+      Kedvezmeny = 0m;
       DbKedvezmeny = 0;
 
       if (!szDB.EgyhaziSzemely)
       {
         // JOGOSULTSÁGOK ÖSSZEGÉNEK SZUMMÁZÁSA (égyet elegenő) 
-        if (SzocHoKedv_TartosAllaskeresoKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_TartosAllaskeresoKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_GyedetKovetoKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_GyedetKovetoKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_GyedetKoveto3GYKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_GyedetKoveto3GYKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_SzabadValZonaKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_SzabadValZonaKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_KutatokUtaniKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_KutatokUtaniKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_DoktorjeloltekUtaniKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_DoktorjeloltekUtaniKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_ReszMunkKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_ReszMunkKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_RehabKartyaKedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_RehabKartyaKedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_Alatt25Palyakezdo(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_Alatt25Palyakezdo(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
         // Public works is the only allowance measured on the tax base rather than the gross base.
-        if (SzocHoKedv_Kozfoglalkoztatasi(ref Hatar, SzocHoAdoAlap))
+        if (SzocHoKedv_Kozfoglalkoztatasi(ref Kedvezmeny, SzocHoAdoAlap))
         {
           DbKedvezmeny++;
         }
-        if (SzocHoKedv_KarrierHid(ref Hatar, SzocHoBruttoAdoalap))
+        if (SzocHoKedv_KarrierHid(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
         // The age-based, farm and unskilled-job allowances are tried only when nothing earlier
         // applied and the FEOR9 age ban is off. Among themselves, at most one of the three is
         // granted.
-        if (DbKedvezmeny < 1 && !szDB.FEOR9VEletkoerAlapjanTiltas && SzocHoKedv_Alatt25Felett55Kedv(ref Hatar, SzocHoBruttoAdoalap))
+        if (DbKedvezmeny < 1 && !szDB.FEOR9VEletkoerAlapjanTiltas && SzocHoKedv_Alatt25Felett55Kedv(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (DbKedvezmeny < 1 && !szDB.FEOR9VEletkoerAlapjanTiltas && SzocHoKedv_MezogazdasagiMunkFoglalkoztatott(ref Hatar, SzocHoBruttoAdoalap))
+        if (DbKedvezmeny < 1 && !szDB.FEOR9VEletkoerAlapjanTiltas && SzocHoKedv_MezogazdasagiMunkFoglalkoztatott(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
-        if (DbKedvezmeny < 1 && !szDB.FEOR9VEletkoerAlapjanTiltas && SzocHoKedv_SzakkepzetsegetNemIgenylo(ref Hatar, SzocHoBruttoAdoalap))
+        if (DbKedvezmeny < 1 && !szDB.FEOR9VEletkoerAlapjanTiltas && SzocHoKedv_SzakkepzetsegetNemIgenylo(ref Kedvezmeny, SzocHoBruttoAdoalap))
         {
           DbKedvezmeny++;
         }
@@ -233,16 +233,16 @@ namespace Ber
       // The allowance can never exceed the tax. If it does, it is cut to the tax and nothing
       // remains payable. For example, tax 15000 with allowances of 19500 gives an allowance of
       // 15000 and 0 payable.
-      AdoHatar = Ado - Hatar;
-      if (AdoHatar < 0)
+      FizetendoAdo = Ado - Kedvezmeny;
+      if (FizetendoAdo < 0)
       {
-        Hatar = Ado;
-        AdoHatar = 0;
+        Kedvezmeny = Ado;
+        FizetendoAdo = 0;
       }
 
-      SzocHoKedvezmeny = Hatar;
+      SzocHoKedvezmeny = Kedvezmeny;
 
-      return AdoHatar;
+      return FizetendoAdo;
 
     } // SzocialisHozzajarulasAdo
 
@@ -313,9 +313,9 @@ namespace Ber
     {
       // Granted when the age is at most 25 at month start (counted from the day after birth) or at
       // least 56 at month end. The same test later chooses which amount field receives the value.
-      if (Segedeszkoz.MegkezdettEvKulonbseg(szDB.SzuletesiIdo.AddDays(1), Segedeszkoz.HonapEleje((int)szDB.IDOSZAK)) <= 25 ||
+      if (Segedeszkoz.MegkezdettEvKulonbseg(szDB.SzuletesiIdo.AddDays(1), Segedeszkoz.HonapEleje(szDB.IDOSZAK)) <= 25 ||
           Segedeszkoz.MegkezdettEvKulonbseg(
-            szDB.SzuletesiIdo, Segedeszkoz.HonapVege((int)szDB.IDOSZAK)) >= 56)
+            szDB.SzuletesiIdo, Segedeszkoz.HonapVege(szDB.IDOSZAK)) >= 56)
       {
 
         decimal Hatar = 100000;
@@ -326,7 +326,7 @@ namespace Ber
         Kedvezmeny = Kedvezmeny.Kerekit();
 
         if (Segedeszkoz.MegkezdettEvKulonbseg(
-              szDB.SzuletesiIdo.AddDays(1), Segedeszkoz.HonapEleje((int)szDB.IDOSZAK)) <= 25)
+              szDB.SzuletesiIdo.AddDays(1), Segedeszkoz.HonapEleje(szDB.IDOSZAK)) <= 25)
         {
           this.szDB.SzocHoAlatt25KedvOsszeg = Kedvezmeny;
         }
@@ -361,7 +361,7 @@ namespace Ber
         return false;
       }
 
-      if (Segedeszkoz.MegkezdettEvKulonbseg(this.szDB.SzuletesiIdo.AddDays(1), Segedeszkoz.HonapEleje((int)szDB.IDOSZAK)) > 25)
+      if (Segedeszkoz.MegkezdettEvKulonbseg(this.szDB.SzuletesiIdo.AddDays(1), Segedeszkoz.HonapEleje(szDB.IDOSZAK)) > 25)
       {
         return false;
       }

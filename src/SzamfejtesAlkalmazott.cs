@@ -7,7 +7,7 @@ namespace Ber
 {
     public partial class SzamfejtesAlkalmazott : Szamfejtes
     {
-        #region ribring
+        #region Hallgatói EHO és KIVA
         private decimal EHOSZ1HallgatoiSzerzAlap(decimal SZJAAlapNemAdomentes)
         {
             decimal Ertek = 0;
@@ -44,9 +44,9 @@ namespace Ber
             // allowance.
             if (!jarulekEsKedvezmeny.HasValue) return jarulekEsKedvezmeny;
 
-            decimal nemKereso = szDB.SZNEMREND.Where(n => n.NEMRJELL != Allando.NemRendszJelleg.Vegkielegites6).Sum(n => n.KeziOsszeg ?? n.OSSZEG);
-            decimal egyebJutalek = szDB.SZEJUT.Where(n => n.OsszegSzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1).Sum(n => (n.KeziAdoAlap == null ? n.AdoAlap : (decimal)n.KeziAdoAlap));
-            decimal bruttoAlap = OsszesBer() + nemKereso + egyebJutalek;
+            decimal nemRendszeres = szDB.SZNEMREND.Where(n => n.NEMRJELL != Allando.NemRendszJelleg.Vegkielegites6).Sum(n => n.KeziOsszeg ?? n.OSSZEG);
+            decimal egyebJuttatas = szDB.SZEJUT.Where(n => n.OsszegSzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1).Sum(n => (n.KeziAdoAlap == null ? n.AdoAlap : (decimal)n.KeziAdoAlap));
+            decimal bruttoAlap = OsszesBer() + nemRendszeres + egyebJuttatas;
             // The allowance base is capped by the contribution base from the base class, so an
             // allowance can never be larger than 13% of what was actually taxed; a null base gives
             // zero.
@@ -509,15 +509,15 @@ namespace Ber
                     SZEJUT szeUj = (SZEJUT)sze.Clone();
                     szDB.SZEJUT.Add(szeUj);
                 }
-                foreach (SZNEMREND big in eloleg.SZNEMREND)
+                foreach (SZNEMREND nemRend in eloleg.SZNEMREND)
                 {
-                    SZNEMREND bigUj = (SZNEMREND)big.Clone();
-                    szDB.SZNEMREND.Add(bigUj);
+                    SZNEMREND nemRendUj = (SZNEMREND)nemRend.Clone();
+                    szDB.SZNEMREND.Add(nemRendUj);
                 }
-                foreach (SZTBEL sft in eloleg.SZTBEL)
+                foreach (SZTBEL tbEllatas in eloleg.SZTBEL)
                 {
-                    SZTBEL sftUj = (SZTBEL)sft.Clone();
-                    szDB.SZTBEL.Add(sftUj);
+                    SZTBEL tbEllatasUj = (SZTBEL)tbEllatas.Clone();
+                    szDB.SZTBEL.Add(tbEllatasUj);
                 }
             }
         }
