@@ -45,7 +45,7 @@ namespace Ber
 
             szem["biztositas_tol_fejlec10"].Value = datumforma(kezdet);
             szem["biztositas_ig_fejlec10"].Value = datumforma(veg);
-            szem["nyugdijkod10"].Value = sz.AlkMinNyugdijKod ?? "0";
+            szem["nyugdijkod10"].Value = sz.AlkMinNyugdijKod ?? Allando.NyugdijKod08.NemReszesul0;
             szem["alk_minosege_azonosito10"].Value = AlkalmazasMinosegeKod(sz);
             szem["jogviszony_tol_rovid_fejlec10"].Value = JogviszonyTolRovidFejelc(sz);
             // The sequence number is zero-padded to three digits, so 7 becomes "007".
@@ -145,7 +145,7 @@ namespace Ber
                 MLapFejlec("12", sz, szem);
                 szem["biztositas_tol_fejlec12"].Value = datumforma(kezdet);
                 szem["biztositas_ig_fejlec12"].Value = datumforma(veg);
-                szem["nyugdijkod12"].Value = sz.AlkMinNyugdijKod ?? "0";
+                szem["nyugdijkod12"].Value = sz.AlkMinNyugdijKod ?? Allando.NyugdijKod08.NemReszesul0;
                 szem["alk_minosege_azonosito12"].Value = AlkalmazasMinosegeKod(sz);
                 szem["jogviszony_tol_rovid_fejlec12"].Value = JogviszonyTolRovidFejelc(sz);
                 szem["jogviszony_sorszam12"].Value = jogviszonySzama.ToString("D3");
@@ -280,7 +280,7 @@ namespace Ber
             if (i == 0)
             {
                 MLapFejlec("13", sz, szem);
-                szem["nyugdijkod13"].Value = sz.AlkMinNyugdijKod ?? "0";
+                szem["nyugdijkod13"].Value = sz.AlkMinNyugdijKod ?? Allando.NyugdijKod08.NemReszesul0;
                 // Simplified-employment sheets carry fixed codes here rather than values taken
                 // from the employment record.
                 szem["alk_minosege_azonosito13"].Value = "60";

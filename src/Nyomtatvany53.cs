@@ -339,16 +339,16 @@ namespace Ber
             // EltartottRelevansJogviszony to return an employment. The later null check is reached
             // only after that use.
             JOGVISZONY relJogv = SZJAAdatok.EltartottRelevansJogviszony(szemely);
-            bool magnegyed = false;
+            bool vanMegosztas = false;
             for (int ho = 1; ho <= 12; ho++)
             {
                 if (relJogv.EltartottKedvMegosztasModH(ho) != Allando.EltartottMegosztasMod.Nincs1)
                 {
                     szem["155_ho" + ho.ToString("D2")].Value = "X";
-                    magnegyed = true;
+                    vanMegosztas = true;
                 }
             }
-            if (magnegyed)
+            if (vanMegosztas)
             {
                 szem["155_megoszt"].Value = "X";
                 // Spouse data are written only when there is a spouse and the family allowance is
@@ -402,7 +402,7 @@ namespace Ber
             // The main sheet's page count comes from the last page written, or 1 when only the
             // marriage part was filled.
             if (Lapszam != null)
-                szem["[Főlap]C1"].ValueD = (decimal)Lapszam.Value;
+                szem["[Főlap]C1"].ValueD = Lapszam.Value;
 
             if (relJogv != null)
                 if (relJogv.Magzat1Szam > 0 || relJogv.Magzat2Szam > 0)
@@ -430,17 +430,17 @@ namespace Ber
             szem["[04]D176"].ValueD_Ures = M30Mezo("176-C");
             szem["[04]E176"].ValueD_Ures = M30Mezo("176-D");
 
-            decimal mogo = szem["[04]D165"].ValueD + szem["[04]D167"].ValueD + szem["[04]D168"].ValueD + szem["[04]D173"].ValueD + szem["[04]D175"].ValueD;
-            decimal mogoElozo = szem["[04]E165"].ValueD + szem["[04]E167"].ValueD + szem["[04]E168"].ValueD + szem["[04]E173"].ValueD + szem["[04]E175"].ValueD;
+            decimal osszesen = szem["[04]D165"].ValueD + szem["[04]D167"].ValueD + szem["[04]D168"].ValueD + szem["[04]D173"].ValueD + szem["[04]D175"].ValueD;
+            decimal osszesenElozo = szem["[04]E165"].ValueD + szem["[04]E167"].ValueD + szem["[04]E168"].ValueD + szem["[04]E173"].ValueD + szem["[04]E175"].ValueD;
             // Names, page flag and the row 178 totals are written only when some carried amount is
             // nonzero.
-            if (mogo + mogoElozo != 0)
+            if (osszesen + osszesenElozo != 0)
             {
                 szem["L4_teljes_nev"].Value = Segedeszkoz.TeljesNev(szemely, Segedeszkoz.NevTipus.Mostani);
                 szem["L4_adoazonosito"].Value = szemely.ADOAZON;
                 szem["[Főlap]D1"].ValueD = 1;
-                szem["[04]D178"].ValueD_Ures = mogo;
-                szem["[04]E178"].ValueD_Ures = mogoElozo;
+                szem["[04]D178"].ValueD_Ures = osszesen;
+                szem["[04]E178"].ValueD_Ures = osszesenElozo;
             }
 
             return hibaLista.Count;

@@ -188,9 +188,9 @@ namespace Ber
             ceges["maganszemelyek_szama"].ValueD++;
 
             //Új nyomtatvány létrehozása
-            nyomtatvany nyKIFSZ1 = new nyomtatvany();
-            nyomtatvanyLista.Add(nyKIFSZ1);
-            FejlecKitoltesK110M(nyKIFSZ1, false);
+            nyomtatvany nyK110M = new nyomtatvany();
+            nyomtatvanyLista.Add(nyK110M);
+            FejlecKitoltesK110M(nyK110M, false);
             //Elemlistára töltése
             NyomtatvanyElemDictionary nyomtatvanyK110M = new NyomtatvanyElemDictionary(Segedeszkoz.SzamfDatumEv + "K110M", this);
             nyomtatvanyK110M.JogviszonySorszam = 1;
@@ -235,7 +235,7 @@ namespace Ber
 
 
 
-            NyomtatvanybaFeltolt(ref nyKIFSZ1, ref nyomtatvanyK110M, szemely, false);
+            NyomtatvanybaFeltolt(ref nyK110M, ref nyomtatvanyK110M, szemely, false);
 
             return hibaLista.Count();
         }

@@ -176,9 +176,9 @@ namespace Ber
             ceges["maganszemelyek_szama"].ValueD++;
 
             //Új nyomtatvány létrehozása
-            nyomtatvany nyKIFSZ1 = new nyomtatvany();
-            nyomtatvanyLista.Add(nyKIFSZ1);
-            FejlecKitoltesK37M(nyKIFSZ1, false);
+            nyomtatvany nyK37M = new nyomtatvany();
+            nyomtatvanyLista.Add(nyK37M);
+            FejlecKitoltesK37M(nyK37M, false);
             //Elemlistára töltése
             NyomtatvanyElemDictionary nyomtatvanyK37M = new NyomtatvanyElemDictionary(Segedeszkoz.SzamfDatumEv + "K37M", this);
             nyomtatvanyK37M.JogviszonySorszam = 1;
@@ -194,7 +194,7 @@ namespace Ber
             nyomtatvanyK37M["csaladi_vnev"].Value = aktualisSzemely.VEZNEV;
             nyomtatvanyK37M["csaladi_knev"].Value = aktualisSzemely.UTONEV;
 
-            NyomtatvanybaFeltolt(ref nyKIFSZ1, ref nyomtatvanyK37M, szemely, false);
+            NyomtatvanybaFeltolt(ref nyK37M, ref nyomtatvanyK37M, szemely, false);
 
             return hibaLista.Count();
         }
