@@ -91,11 +91,11 @@ namespace Ber
                         Fajl2.Add(ut);
                 }
 
-                bool hiba = Elkeszit1Listat(MentesiUtvonal, telephely, Fajl1, "0001", bontas);
+                bool sikeres = Elkeszit1Listat(MentesiUtvonal, telephely, Fajl1, "0001", bontas);
                 // The second file is generated even if the first one failed; both must succeed.
-                hiba &= Elkeszit1Listat(MentesiUtvonal, telephely, Fajl2, "0002", bontas);
+                sikeres &= Elkeszit1Listat(MentesiUtvonal, telephely, Fajl2, "0002", bontas);
 
-                return hiba;
+                return sikeres;
             }
             else
             {

@@ -131,7 +131,7 @@ namespace Ber
                 // entry date and an exit on 15 June, the period runs from the start of month 1 to
                 // 15 June. A missing exit is treated as a far-future date, so the end of month 12
                 // is used.
-                var bv = new
+                lista.Add(new
                 {
                     Cegnev = Adatbazis.DB.vallalat.VNEV,
                     CegCim = Segedeszkoz.TeljesCim(Adatbazis.DB.vallalat),
@@ -168,8 +168,7 @@ namespace Ber
                     EHO14SzazOsszeg = szamfejtesek.Sum(sz => sz.EHOMunkavallaloOsszeg).toStringHu(),
                     Box_VII_Elrejt = (szamfejtesek.Sum(sz => sz.EHOMunkavallalo14Alap) ?? 0) == 0,
                     Datum = Globalis.AktualisSzamfejtesiDatum.toStringSpecHu(true),
-                };
-                lista.Add(bv);
+                });
             }
             // Every row is collected before the data source is filled, so the report receives a
             // single list.
